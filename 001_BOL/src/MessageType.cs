@@ -1,0 +1,10 @@
+namespace BOL
+{
+    public enum MessageType
+    {
+        Success = 0,
+        Error = 1,
+        Warning = 2,
+        Info = 3
+    }
+}

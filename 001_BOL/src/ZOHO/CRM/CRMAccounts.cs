@@ -1,0 +1,22 @@
+using System;
+using System.Collections.Generic;
+using BOL.ZOHO.CRM;
+using Newtonsoft.Json;
+
+
+namespace BOL.ZOHO.CRM
+{
+    public class CRMAccounts
+    {
+        public String ErrorMessage { get; set; }
+        public String OrganizationId { get; set; }
+        public String OrganizationName { get; set; }
+
+        public List<CRMAccount> data { get; set; }
+        public Info info { get; set; }
+
+        public String ModuleName = "Accounts";
+        public String ObjectName = "data";
+
+    }
+}

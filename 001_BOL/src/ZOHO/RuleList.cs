@@ -1,0 +1,9 @@
+using System.Collections.Generic;
+using Newtonsoft.Json;
+
+namespace BOL.ZOHO
+{
+    public class RuleList : List<Rule>
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace BOL
+{
+    public enum eOperation
+    {
+        Insert = 1,
+        Update = 2,
+        Delete = 3
+    }
+}
