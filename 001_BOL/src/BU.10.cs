@@ -28,7 +28,7 @@ namespace BOL
             {
                 SignIcon = "<i class='fa fa-paperclip'></i>";
             }
-            else if (FieldDataType == eFieldDataType.String_)
+            else if (FieldDataType == eFieldDataType.String)
             {
                 SignIcon = "<i class='fa fa-text-width'></i>";
             }
@@ -69,7 +69,7 @@ namespace BOL
                 txtInput.Attributes.Add("onkeypress", "return isNumberKey(event)");
                 Tooltips = "Enter Only Numbers";
             }
-            else if (FieldDataType == eFieldDataType.Decimal_)
+            else if (FieldDataType == eFieldDataType.Decimal)
             {
                 SignIcon = "<i class='fa fa-hashtag'><span style='font-weight: bolder;font-size: 8px;'>o</span></i>";
                 txtInput.Attributes.Add("ZValidation", "e=blur|v=IsNullNumber|m=");
@@ -116,7 +116,7 @@ namespace BOL
             {
                 if (!BOL.ValidationW.ValidationW.zIsNumber(txtInput)) return false;
             }
-            else if (FieldDataType == eFieldDataType.Decimal_ || FieldDataType == eFieldDataType.Amount)
+            else if (FieldDataType == eFieldDataType.Decimal || FieldDataType == eFieldDataType.Amount)
             {
                 if (!BOL.ValidationW.ValidationW.zIsDecimal(txtInput)) return false;
             }

@@ -605,19 +605,19 @@ namespace BOL
 
         public static bool IsSMSProviderUsed(int SMSProviderId, ref string Message)
         {
-            if (DX.Select(new Query() { SMSProviderId = SMSProviderId, eStatusNot = (int)eStatus.Deleted }, eSP.qry_ClientCompact).Rows.Count > 0)
+            if (DX.Select(new Query() { SMSProviderId = SMSProviderId, eStatusNot = (int)eStatus.Delete }, eSP.qry_ClientCompact).Rows.Count > 0)
             {
                 Message = "This Provider is already Used in Client";
                 return true;
             }
 
-            if (DX.Select(new Query() { SuggestedProviderId = SMSProviderId, eStatusNot = (int)eStatus.Deleted }, eSP.qry_ClientCompact).Rows.Count > 0)
+            if (DX.Select(new Query() { SuggestedProviderId = SMSProviderId, eStatusNot = (int)eStatus.Delete }, eSP.qry_ClientCompact).Rows.Count > 0)
             {
                 Message = "This Provider is already Used in Client";
                 return true;
             }
 
-            if (GetSMSPurchaseDt(new Query() { SMSProviderId = SMSProviderId, eStatusNot = (int)eStatus.Deleted }).Rows.Count > 0)
+            if (GetSMSPurchaseDt(new Query() { SMSProviderId = SMSProviderId, eStatusNot = (int)eStatus.Delete }).Rows.Count > 0)
             {
                 Message = "This Provider Purchasse SMS";
                 return true;
@@ -660,13 +660,13 @@ namespace BOL
 
         public static bool IsClientUsed(int ClientId, ref string Message)
         {
-            if (GetSMSSubscriptionDt(new Query() { ClientId = ClientId, eStatusNot = (int)eStatus.Deleted }).Rows.Count > 0)
+            if (GetSMSSubscriptionDt(new Query() { ClientId = ClientId, eStatusNot = (int)eStatus.Delete }).Rows.Count > 0)
             {
                 Message = "This Client is already Used in Subscription";
                 return true;
             }
 
-            if (GetSMSSenderNameDt(new Query() { ClientId = ClientId, eStatusNot = (int)eStatus.Deleted, eApprovalStatus = (int)eApprovalStatus.Approved }).Rows.Count > 0)
+            if (GetSMSSenderNameDt(new Query() { ClientId = ClientId, eStatusNot = (int)eStatus.Delete, eApprovalStatus = (int)eApprovalStatus.Approved }).Rows.Count > 0)
             {
                 Message = "This Client is already Used in SenderId";
                 return true;

@@ -1,4 +1,3 @@
-using BOL.Master;
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -8,10 +7,7 @@ using System.Web.UI;
 using System.Net.Mail;
 using System.Net.Mime;
 using Utility;
-using Utility.SMSSender;
 using Newtonsoft.Json;
-using Zform.Standalone;
-using WMS;
 
 namespace BOL
 {

@@ -433,7 +433,7 @@ namespace BOL
             Message = Message + "<br />" + SuccessCount.ToString() + ", Record(s) are Correct. " + FailCount.ToString() + " Record(s) are Wrong.";
             Message += "<br /> Correct The Wrong Information and Try Again.";
 
-            ZMessage(eMsgType.Error, string.Empty, Message, Behaviour: 0);
+            ZMessage(eMsgType.Error, string.Empty, Message, 0);
         }
 
         public static bool OpenTSV(string strFilePath, ref DataTable dt, ref string Error)

@@ -2,7 +2,7 @@ using System.Data;
 
 namespace BOL
 {
-    public class BU
+    public partial class BU
     {
         public static void SetDefaultReportFormat(ref DataTable dtGridHelper, ePage Report, bool IsLoadDefaultReport)
         {

@@ -6,8 +6,6 @@ using System.Data;
 using BOL;
 using System.Web.UI.WebControls;
 using BOL.ValidationW;
-using BOL.DT;
-using BOL.DataHelper;
 using System.Security.Cryptography;
 using System.Net.Http;
 using System.Drawing.Imaging;
@@ -26,7 +24,7 @@ namespace BOL
         {
             SMSClientEvent ClientEvent = new SMSClientEvent { ClientId = ClientId, SMSEventName = objSMSEvent.SMSEventName };
 
-            List<SMSClientEvent> lst = DX.SelectList(ClientEvent);
+            List<SMSClientEvent> lst = DX.SelectList<SMSClientEvent>(ClientEvent);
             if (lst.Count > 0)
             {
                 ClientEvent.SMSDate = objSMSEvent.SMSDate;
@@ -128,17 +126,17 @@ namespace BOL
             bool IsExistingSenderId = SMSSenderNameId != null && SMSSenderNameId != 0;
             if (IsExistingSenderId)
             {
-                OldSenderIdName = DX.SelectList(new SMSSenderName { SMSSenderNameId = SMSSenderNameId })[0].SenderIdName;
+                OldSenderIdName = DX.SelectList<SMSSenderName>(new SMSSenderName { SMSSenderNameId = SMSSenderNameId })[0].SenderIdName;
             }
 
-            List<SMSProvider> lstSMSProvider = DX.SelectList(new SMSProvider { eStatus = (int)eSMSStatus.Active });
+            List<SMSProvider> lstSMSProvider = DX.SelectList<SMSProvider>(new SMSProvider { eStatus = (int)eSMSStatus.Active });
 
             foreach (SMSProvider objSMSProvider in lstSMSProvider)
             {
                  
 
                 SMSSenderName objSMSSenderName = new SMSSenderName { ClientId = ClientId, SenderIdName = IsExistingSenderId ? OldSenderIdName.ToUpper() : SenderIdName.ToUpper(), SMSProviderId = objSMSProvider.SMSProviderId };
-                List<SMSSenderName> lstSMSSenderName = DX.SelectList(objSMSSenderName);
+                List<SMSSenderName> lstSMSSenderName = DX.SelectList<SMSSenderName>(objSMSSenderName);
 
                 objSMSSenderName.SenderIdName = SenderIdName.ToUpper();
                 objSMSSenderName.SenderIdPurpose = SenderIdPurpose;

@@ -197,7 +197,7 @@ namespace BOL
                     if (objRFQItem.Quantity != null) Vendor += " X " + objRFQItem.Quantity.ToString();
                     foreach (RFQItemVendor objRFQItemVendor in objRFQItem.lstRFQItemVendor)
                     {
-                        if (objRFQItemVendor.eAccepted == (int)AcceptedRejectedEnum.Accepted && Validation.zIsDecimal(objRFQItemVendor.DeliveryDay))
+                        if (objRFQItemVendor.eAccepted == (int)AcceptedRejectedEnum.Accepted && Validation.zIsDecimal(objRFQItemVendor.DeliveryDay, false))
                             Vendor = Vendor + " [" + objRFQItemVendor.DeliveryDay.ToString() + " Days]";
                     }
                     #endregion RFQ Item Vendor
@@ -288,7 +288,7 @@ namespace BOL
                                             foreach (RFQItemCategoryPara objRFQItemCategoryPara in objRFQItem.lstRFQItemCategoryPara)
                                             {
                                                 string Value = objRFQItemCategoryPara.ParaValue;
-                                                if (objRFQItemCategoryPara.eFieldDataType == (int)eFieldDataType.Attachment)
+                                                if (objRFQItemCategoryPara.eFieldDataType == (int)eFieldDataType.attachment)
                                                 {
                                                     Value = GetRFQVendorResponseAttachmentLink(objRFQItemCategoryPara.ItemParaValueId, objRFQItemCategoryPara.ParaValue, System.IO.Path.GetExtension(objRFQItemCategoryPara.ParaValue));
                                                 }
@@ -389,7 +389,7 @@ namespace BOL
                                             foreach (RFQItemCategoryPara objRFQItemCategoryPara in objRFQItem.lstRFQItemCategoryPara)
                                             {
                                                 string Value = objRFQItemCategoryPara.ParaValue;
-                                                if (objRFQItemCategoryPara.eFieldDataType == (int)eFieldDataType.Attachment)
+                                                if (objRFQItemCategoryPara.eFieldDataType == (int)eFieldDataType.attachment)
                                                 {
                                                     Value = GetRFQVendorResponseAttachmentLink(objRFQItemCategoryPara.ItemParaValueId, objRFQItemCategoryPara.ParaValue, System.IO.Path.GetExtension(objRFQItemCategoryPara.ParaValue));
                                                 }

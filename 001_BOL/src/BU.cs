@@ -1,4 +1,3 @@
-using DL;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

@@ -17,7 +17,7 @@ namespace BOL
     [AttributeUsage(AttributeTargets.All)]
     public class DescriptionWithValueAttribute : DescriptionAttribute
     {
-        public DescriptionWithValueAttribute(string description, string value, string value2, string value3) :
+        public DescriptionWithValueAttribute(string description, string value, string value2 = null, string value3 = null) :
             base(description)
         {
             Value = value;

@@ -17,10 +17,10 @@ namespace BOL
             this.HasAutoID = false;
         }
 
-        public ModelAttribute(string TableName, bool HasAutoID)
+        public ModelAttribute(string TableName, bool isPrimaryKey)
         {
             this.TableName = TableName;
-            this.HasAutoID = HasAutoID;
+            this.HasAutoID = isPrimaryKey;
         }
     }
 }

@@ -194,7 +194,7 @@ namespace BOL
                 DateTime EndDate = IndianDateTime.Today;
 
                 Int32 User = objClient.ClientId.Value;
-                if (objClient.DesignationId.Value == (Int32)eDesignation.SYS_ADMIN)
+                if (objClient.DesignationId.Value == (Int32)eDesignation.Admin)
                     User = GetSystemAdminUserId();
 
                 GetRemainingAndBalSMS(User, ref TotalBal, ref RemSMS, ref StartDate, ref EndDate, ref CurrentSMSSubscriptionId);
@@ -1311,7 +1311,7 @@ namespace BOL
                         continue;
 
                     int? UnicodeType = Utility.Validation.zToInt(dr[CS.eUnicode]);
-                    Boolean IsUnicodeWish = UnicodeType == (Int32)eUnicode.Unicode;
+                    Boolean IsUnicodeWish = UnicodeType == (Int32)eUnicode.IsUnicode;
 
                     int TotConMemberCount = 0;
                     int TotSenCount = 0;
@@ -1375,7 +1375,7 @@ namespace BOL
                 {
                     string SMS = objClientWishWithWA.BirthdayWish;
                     SMS = SMS.Replace(CS.MemberName, row[CS.MemberName].ToString());
-                    if (SendAutoSMS(TodayClientId, objClientWishWithWA.SMSProviderId.Value, objClientWishWithWA.eRouteType.Value, row[CS.MobileNo].ToString(), SMS, 0, objClientWishWithWA.eUnicodeBirthdayWish == (int)eUnicode.Unicode, TodayClientDefaultlSenderId, 0, eSMSSource.BirthdayWish))
+                    if (SendAutoSMS(TodayClientId, objClientWishWithWA.SMSProviderId.Value, objClientWishWithWA.eRouteType.Value, row[CS.MobileNo].ToString(), SMS, 0, objClientWishWithWA.eUnicodeBirthdayWish == (int)eUnicode.IsUnicode, TodayClientDefaultlSenderId, 0, eSMSSource.BirthdayWish))
                     {
                         DX.Update(new SMSMember()
                         {
@@ -1964,7 +1964,7 @@ namespace BOL
             String SenderId = DefaultSenderId;
             Int32? DesignationId = GetClient(ClientId).DesignationId;
             DataTable dt = new DataTable();
-            if (DesignationId != (Int32)eDesignation.SYS_ADMIN)
+            if (DesignationId != (Int32)eDesignation.Admin)
             {
                 DataTable dts = DX.Select(new SMSSenderName() { ClientId = ClientId, eApprovalStatus = (Int32)eApprovalStatus.Approved }, new SMSSenderName() { SenderIdName = string.Empty });
                 foreach (DataRow dr in dts.Rows)

@@ -81,7 +81,7 @@ namespace BOL
                 FileName = ModuleNumber,
                 FileShortCode = ModuleId,
                 FileExtention = ModuleURL,
-                FileType = (int)eFileType.Url,
+                FileType = (int)eFileType.URL,
                 eStatus = (int)eStatus.Active,
                 ViewCount = 0
             };

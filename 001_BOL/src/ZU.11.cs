@@ -26,7 +26,7 @@ namespace BOL
                 ModuleName = ZAModuleName.ToString()
             };
 
-            var lstGetAnalyticJob = GetList<object>(zPara, ZAOrgId, false, "", "", 0, 5000, eZohoApp.ZohoAnalyticsV2, true, ClientId);
+            var lstGetAnalyticJob = GetList<dynamic>(zPara, ZAOrgId, false, "", "", 0, 5000, eZohoApp.ZohoAnalyticsV2, true, ClientId);
 
             var lstGetAnalyticData = lstGetAnalyticJob;
 
@@ -42,7 +42,7 @@ namespace BOL
                     zPara.criteria = "";
 
                     System.Threading.Thread.Sleep(3000);
-                    lstGetAnalyticData = GetList<object>(zPara, ZAOrgId, false, "", "", 0, 5000, eZohoApp.ZohoAnalyticsV2, true, ClientId);
+                    lstGetAnalyticData = GetList<dynamic>(zPara, ZAOrgId, false, "", "", 0, 5000, eZohoApp.ZohoAnalyticsV2, true, ClientId);
                     string JSonGetAnalyticData = JsonConvert.SerializeObject(lstGetAnalyticData); int RetryCountThreshold = 60;
 
                     while (RetryCount <= RetryCountThreshold && (lstGetAnalyticData == null ||
@@ -50,7 +50,7 @@ namespace BOL
                         JSonGetAnalyticData.Contains("failure"))))
                     {
                         System.Threading.Thread.Sleep(4000);
-                        lstGetAnalyticData = GetList<object>(zPara, ZAOrgId, false, "", "", 0, 5000, eZohoApp.ZohoAnalyticsV2, true, ClientId);
+                        lstGetAnalyticData = GetList<dynamic>(zPara, ZAOrgId, false, "", "", 0, 5000, eZohoApp.ZohoAnalyticsV2, true, ClientId);
                         JSonGetAnalyticData = JsonConvert.SerializeObject(lstGetAnalyticData);
                         RetryCount++;
                     }

@@ -376,7 +376,7 @@ namespace BOL
 
         public static int InsertDefaultChequeSetting()
         {
-            int i = DX.Insert<ChequeSetting>(GetDefaultChequeSetting());
+            int i = DX.Insert(GetDefaultChequeSetting());
             return i;
         }
         public static ChequeSetting GetDefaultChequeSetting()

@@ -8,12 +8,8 @@ using System.Globalization;
 using System.Threading;
 using System.Reflection;
 using Utility;
-using SIL;
-using IL;
 using Newtonsoft.Json;
 using System.Net.Http;
-using static BOL.BCommon;
-using BDL;
 
 namespace BOL
 {
@@ -220,7 +216,7 @@ namespace BOL
                 else
                 {
                     returnValue = "9.1.6";
-                    DataTable dtCountryCode = DML.DX.Select(new Query() { ClientId = ClientId }, eSP.qry_Get_Client_Country_Currency_Code);
+                    DataTable dtCountryCode = DX.Select(new Query() { ClientId = ClientId }, eSP.qry_Get_Client_Country_Currency_Code);
                     returnValue = "9.1.7";
                     if (dtCountryCode.Rows.Count > 0 && !Validation.zIsNullOrEmpty(dtCountryCode.Rows[0][CS.CountryCode]))
                         ClientCountryCode = dtCountryCode.Rows[0][CS.CountryCode].ToString();
@@ -236,7 +232,7 @@ namespace BOL
         {
             List<int> ClientIds = new List<int>();
 
-            DataTable dt = DML.DX.Select(new ZohoOrganization() { OrganizationId = OrganizationId });
+            DataTable dt = DX.Select(new ZohoOrganization() { OrganizationId = OrganizationId });
 
             if (dt.Rows.Count > 00)
             {
@@ -254,7 +250,7 @@ namespace BOL
             string OrgId = string.Empty;
             try
             {
-                List<ZohoOrganization> lstZohoOrganization = DML.DX.SelectList(new ZohoOrganization() { ClientId = ClientId });
+                List<ZohoOrganization> lstZohoOrganization = DX.SelectList<ZohoOrganization>(new ZohoOrganization() { ClientId = ClientId });
                 if (lstZohoOrganization.Count > 0) OrgId = lstZohoOrganization[0].OrganizationId;
             }
             catch { }
@@ -263,7 +259,7 @@ namespace BOL
         public static List<ZohoOrganization> GetAdminOrganization()
         {
             List<ZohoOrganization> lstOrg = new List<ZohoOrganization>();
-            List<ZohoOrganization> lstResult = DML.DX.SelectList(new ZohoOrganization());
+            List<ZohoOrganization> lstResult = DX.SelectList<ZohoOrganization>(new ZohoOrganization());
             if (lstResult.Count > 0)
             {
                 List<string> lstOrgIds = lstResult.Select(o => o.OrganizationId).Distinct().ToList();
@@ -296,7 +292,7 @@ namespace BOL
                 }
                 if (lstOrg.Count > 0)
                 {
-                    int? MaxOrg = DML.DX.SelectList(new Client() { ClientId = ClientId })[0].MaxOrganization;
+                    int? MaxOrg = DX.SelectList<Client>(new Client() { ClientId = ClientId })[0].MaxOrganization;
                     if (MaxOrg == null) BU.ZMessage(eMsgType.Error, string.Empty, "You have no Permission to Added Organization in this Client.");
                     else
                     {
@@ -360,7 +356,7 @@ namespace BOL
                             lstDelete.Add(new ZohoOrganization() { ZohoOrganizationId = Validation.zToInt(dr[CS.ZohoOrganizationId]) });
                         }
 
-                        DML.DX.Insert(lstInsert); DML.DX.Update(lstUpdate); DML.DX.Delete(lstDelete);
+                        DX.Insert(lstInsert); DX.Update(lstUpdate); DX.Delete(lstDelete);
                     }
                 }
             }

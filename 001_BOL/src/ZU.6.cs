@@ -405,11 +405,11 @@ namespace BOL
             }
         }
 
-        public static void GetModuleWiseAddressForEnvelop(bool IsGetModuleDetail, eModule Module, string ModuleId, string OrgId, int? ClientId, ref DataTable dtModuleDetail, ref string ContactId, ref string BillAddressId, ref string ShippAddressId, ref string StrCaptionDetail, ref List<Address> lstAddress)
+        public static void GetModuleWiseAddressForEnvelop(bool IsGetModuleDetail, eModule Module, string ModuleId, string OrgId, int? ClientId, ref DataTable dtModuleDetail, ref string ContactId, ref string BillAddressId, ref string ShippAddressId, ref string StrCaptionDetail, ref List<ZOHO.Address> lstAddress)
         {
             bool IsBillAddress = false, IsShippingAddress = false;
-            Address BillAddress = new Address();
-            Address ShippingAddress = new Address();
+            ZOHO.Address BillAddress = new ZOHO.Address();
+            ZOHO.Address ShippingAddress = new ZOHO.Address();
             switch (Module)
             {
                 case eModule.invoices:

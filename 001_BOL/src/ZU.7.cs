@@ -106,10 +106,10 @@ namespace BOL
                                 {
                                     eGSTState objState;
                                     Enum.TryParse((value == null ? "" : value.ToString()), out objState);
-                                    dtInput.Rows[dtInput.Rows.Count - 1][strcolName] = objState.GetDescription() + " [" + ((int)objState).ToString() + "]";
+                                    dtInput.Rows[dtInput.Rows.Count - 1][strcolName] = BU.GetDescription(objState) + " [" + ((int)objState).ToString() + "]";
                                     if (!dtInput.Columns.Contains(strcolName + "_state")) dtInput.Columns.Add(strcolName + "_state");
                                     if (!dtInput.Columns.Contains(strcolName + "_code")) dtInput.Columns.Add(strcolName + "_code");
-                                    dtInput.Rows[dtInput.Rows.Count - 1][strcolName + "_state"] = objState.GetDescription();
+                                    dtInput.Rows[dtInput.Rows.Count - 1][strcolName + "_state"] = BU.GetDescription(objState);
                                     dtInput.Rows[dtInput.Rows.Count - 1][strcolName + "_code"] = ((int)objState).ToString();
                                 }
                                 else if (strcolName == "Bill_Item_item_order")
@@ -118,7 +118,7 @@ namespace BOL
                                 {
                                     SetTotalQuantity((List<LineItem>)value, Prefix, ref dtInput, ref Tags);
                                 }
-                                else if(value.GetType() == typeof(Address))
+                                else if(value.GetType() == typeof(ZOHO.Address))
                                 {
                                     foreach (var item1 in value.GetType().GetProperties())
                                     {

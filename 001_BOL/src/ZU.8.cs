@@ -9,7 +9,6 @@
  * folder is shared state, since the image methods reuse or overwrite files there by name. Many
  * steps swallow exceptions, so callers get empty strings or lists instead of errors.
  */
-using DB;
 using iTextSharp.text;
 using iTextSharp.text.pdf;
 using NReco.PdfGenerator;
@@ -33,7 +32,7 @@ namespace BOL
         /// Null or empty labels give an empty string. Otherwise every CS.SingleSpace becomes
         /// CS.SingleUnderscore first, and then every CS.Hash is removed.
         /// </summary>
-        public static string ReplaceSpecialCharacterForCFLable(string CFLabel)
+        public static string ReplaceSpecialCharacterForCFLable(this string CFLabel)
         {
             if (Validation.zIsNullOrEmpty(CFLabel)) return "";
             else return CFLabel.Replace(CS.SingleSpace, CS.SingleUnderscore).Replace(CS.Hash, "");
@@ -285,7 +284,7 @@ namespace BOL
                     // The number is normalised with BU.GetMobile and is queued for the customer
                     // only if it then passes zIsMobile. Rows start as Pending with TryCount 0.
                     _mobilenumber = BU.GetMobile(_mobilenumber);
-                    if (Validation.zIsMobile(_mobilenumber)) DX.Insert(new ZohoWhatsAppMsg() { ClientId = LoginClientId, OrganizationId = LoginOrgId, MobileNo = _mobilenumber.GetMobileNumberWithCode(CS.CountryCode91), NotificationText = UserMessage, eDownloadPDF = eDownloadPDF.No, InsertTime = IndianDateTime.Now, LastUpdateTime = IndianDateTime.Now, eWhatsAppStatus = eWhatsAppStatus.Pending, TryCount = 0 });
+                    if (Validation.zIsMobile(_mobilenumber)) DX.Insert(new ZohoWhatsAppMsg() { ClientId = LoginClientId, OrganizationId = LoginOrgId, MobileNo = _mobilenumber.GetMobileNumberWithCode(CS.CountryCode91), NotificationText = UserMessage, eDownloadPDF = (int)eDownloadPDF.No, InsertTime = IndianDateTime.Now, LastUpdateTime = IndianDateTime.Now, eWhatsAppStatus = (int)eWhatsAppStatus.Pending, TryCount = 0 });
                 }
                 // The staff notice reuses the normalised number even when it failed zIsMobile, and
                 // shows an empty contact number when none was given.
@@ -300,7 +299,7 @@ namespace BOL
                 // was queued.
                 foreach (string objMobile in lstMobile)
                 {
-                    DX.Insert(new ZohoWhatsAppMsg() { ClientId = LoginClientId, OrganizationId = LoginOrgId, MobileNo = objMobile.GetMobileNumberWithCode(CS.CountryCode91), NotificationText = UserMessage, eDownloadPDF = eDownloadPDF.No, InsertTime = IndianDateTime.Now, LastUpdateTime = IndianDateTime.Now, eWhatsAppStatus = eWhatsAppStatus.Pending, TryCount = 0 });
+                    DX.Insert(new ZohoWhatsAppMsg() { ClientId = LoginClientId, OrganizationId = LoginOrgId, MobileNo = objMobile.GetMobileNumberWithCode(CS.CountryCode91), NotificationText = UserMessage, eDownloadPDF = (int)eDownloadPDF.No, InsertTime = IndianDateTime.Now, LastUpdateTime = IndianDateTime.Now, eWhatsAppStatus = (int)eWhatsAppStatus.Pending, TryCount = 0 });
                 }
             }
             // A fresh estimate object carrying only the id and the tracking fields is sent, so the
@@ -336,7 +335,7 @@ namespace BOL
                 objEstimateModel.mail_first_viewed_time = DateTime.Now;
                 objEstimateModel.mail_first_viewed_time_formatted = DateTime.Now.ToString("yyyy-MM-dd");
             }
-            objEstimateModel = Update(objQuote.estimate_id, objEstimateModel, OrgId, AuthToken, eZohoApp.ZohoBooks, true);
+            objEstimateModel = Update<ZOHO.Estimate>(objQuote.estimate_id, objEstimateModel, OrgId, AuthToken, eZohoApp.ZohoBooks, true);
         }
         #endregion
 

@@ -328,7 +328,7 @@ namespace BOL
             {
                 objOrganization.OrganizationId = dt.Rows[0][CS.OrganizationId].ToString();
                 objOrganization.name = dt.Rows[0][CS.OrganizationName].ToString();
-                objOrganization.address = new Address
+                objOrganization.address = new ZOHO.Address
                 {
                     street_address1 = dt.Rows[0][CS.Address1].ToString(),
                     street_address2 = dt.Rows[0][CS.Address2].ToString(),

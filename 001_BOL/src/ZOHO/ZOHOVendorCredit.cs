@@ -6,7 +6,6 @@
  * ObjectName for the key under which its records sit in the JSON. ErrorMessage and the
  * organization fields travel with every record.
  */
-using BOL.Utilities;
 using System;
 using System.Collections.Generic;
 using System.Net.Http;

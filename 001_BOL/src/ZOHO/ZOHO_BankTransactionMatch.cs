@@ -1,5 +1,4 @@
 using BOL;
-using SOAP.ZARCV2;
 using System.Collections.Generic;
 using System.Data.OleDb;
 using System.Data.SqlClient;
@@ -12,7 +11,7 @@ using System.Dynamic;
 using BOL;
 using Newtonsoft.Json;
 
-namespace BOL.Zoho
+namespace BOL.ZOHO
 {
     public class BankTransactionMatch
     {

@@ -1,5 +1,4 @@
 using BOL;
-using SOAP.ZARCV2;
 using System.Collections.Generic;
 using System.Data.OleDb;
 using System.Data.SqlClient;

@@ -11,10 +11,8 @@ using System.Data;
 using BOL.ZOHO.CRM;
 using Utility;
 using System.Text.RegularExpressions;
-using BOL.ZOHO.Expense;
 using BOL.ZOHO.WorkDrive;
 using BOL.ZOHO.Analytics;
-using BOL.ZOHO.Cliq;
 
 namespace BOL.ZOHO
 {
