@@ -315,10 +315,10 @@ namespace BOL
         {
             if (lstWAId.Count == 0)
             {
-                Msg = "There is No Message(s) to " + (NewStatus == (int)eWhatsAppStatus.PendingToSend ? "Resend" : "Skip") + ".";
+                Msg = "There is No Message(s) to " + (NewStatus == (int)eWhatsAppStatus.Pending ? "Resend" : "Skip") + ".";
                 return false;
             }
-            else if (NewStatus != (int)eWhatsAppStatus.PendingToSend && NewStatus != (int)eWhatsAppStatus.ToBeSkipped)
+            else if (NewStatus != (int)eWhatsAppStatus.Pending && NewStatus != (int)eWhatsAppStatus.Skip)
             {
                 Msg = "Please Provide Valid Status.";
                 return false;
@@ -337,7 +337,7 @@ namespace BOL
                     }
                 }
                 if (lstWAMsg.Count > 0) DX.Update(lstWAMsg);
-                Msg = lstWAId.Count.ToString() + " Message(s) " + (NewStatus == (int)eWhatsAppStatus.PendingToSend ? "will be Resent" : "are Skipped") + ".";
+                Msg = lstWAId.Count.ToString() + " Message(s) " + (NewStatus == (int)eWhatsAppStatus.Pending ? "will be Resent" : "are Skipped") + ".";
                 return true;
             }
         }
@@ -373,10 +373,10 @@ namespace BOL
                         _TryCount = float.Parse(dtOrgWA.Compute("SUM(TryCount)", "").ToString());
                     }
                     catch { }
-                    _Unsent = dtOrgWA.Select(CS.eWhatsAppStatus + " = " + (int)eWhatsAppStatus.PendingToSend).Length;
+                    _Unsent = dtOrgWA.Select(CS.eWhatsAppStatus + " = " + (int)eWhatsAppStatus.Pending).Length;
                     _Sent = dtOrgWA.Select(CS.eWhatsAppStatus + " = " + (int)eWhatsAppStatus.Sent).Length;
                     _Fail = dtOrgWA.Select(CS.eWhatsAppStatus + " = " + (int)eWhatsAppStatus.Fail).Length;
-                    _Skip = dtOrgWA.Select(CS.eWhatsAppStatus + " = " + (int)eWhatsAppStatus.ToBeSkipped).Length;
+                    _Skip = dtOrgWA.Select(CS.eWhatsAppStatus + " = " + (int)eWhatsAppStatus.Skip).Length;
                     _Inactive = dtOrgWA.Select(CS.eWhatsAppStatus + " = " + (int)eWhatsAppStatus.Inactive).Length;
                     intTryCount += _TryCount;
                     intTotal += _Total;
@@ -592,6 +592,55 @@ namespace BOL
             Page currentPage = HttpContext.Current.Handler as Page;
             ScriptManager.RegisterStartupScript(currentPage, typeof(Page), "FunctionCall", FunctionNameOnly + "();", true);
 
+        }
+        /// <summary>
+        /// The whole number in English words. INR counts in Crore, Lakh, Thousand and Hundred;
+        /// other currencies in Billion, Million, Thousand and Hundred.
+        /// </summary>
+        public static string ConvertNumbertoWords(int Number, eCurrency Currency)
+        {
+            if (Number == 0) return "Zero";
+            if (Number < 0) return "Minus " + ConvertNumbertoWords(-Number, Currency);
+            string[] Ones = { "", "One", "Two", "Three", "Four", "Five", "Six", "Seven", "Eight", "Nine", "Ten", "Eleven", "Twelve", "Thirteen", "Fourteen", "Fifteen", "Sixteen", "Seventeen", "Eighteen", "Nineteen" };
+            string[] Tens = { "", "", "Twenty", "Thirty", "Forty", "Fifty", "Sixty", "Seventy", "Eighty", "Ninety" };
+            int[] ScaleValues = Currency == eCurrency.INR ? new[] { 10000000, 100000, 1000, 100 } : new[] { 1000000000, 1000000, 1000, 100 };
+            string[] ScaleNames = Currency == eCurrency.INR ? new[] { "Crore", "Lakh", "Thousand", "Hundred" } : new[] { "Billion", "Million", "Thousand", "Hundred" };
+            string Words = "";
+            for (int i = 0; i < ScaleValues.Length; i++)
+            {
+                if (Number < ScaleValues[i]) continue;
+                Words += ConvertNumbertoWords(Number / ScaleValues[i], Currency) + " " + ScaleNames[i] + " ";
+                Number %= ScaleValues[i];
+            }
+            if (Number >= 20)
+            {
+                Words += Tens[Number / 10] + " ";
+                Number %= 10;
+            }
+            return (Words + Ones[Number]).Trim();
+        }
+        /// <summary>
+        /// The digits of the number, without a country code or leading 0: the last 10 digits when
+        /// there are more.
+        /// </summary>
+        public static string GetMobile(string MobileNo)
+        {
+            string Mobile = new string((MobileNo ?? "").Where(char.IsDigit).ToArray());
+            return Mobile.Length > 10 ? Mobile.Substring(Mobile.Length - 10) : Mobile;
+        }
+        /// <summary>
+        /// The digits of the number with the country code in front (kept when it is already there);
+        /// empty when the number has no digits.
+        /// </summary>
+        public static string GetMobileNumberWithCode(string MobileNo, string CountryCode)
+        {
+            string Mobile = new string((MobileNo ?? "").Where(char.IsDigit).ToArray()).TrimStart('0');
+            if (Mobile.Length == 0) return "";
+            return Mobile.Length > 10 && Mobile.StartsWith(CountryCode) ? Mobile : CountryCode + Mobile;
+        }
+        public static string GetFixDecimalPoint(string Value)
+        {
+            return Convert.ToDecimal(Value).ToString("0.00");
         }
         public static string ConvertToWords(string numb, bool IsBCY = true)
         {

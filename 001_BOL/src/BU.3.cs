@@ -232,7 +232,7 @@ namespace BOL
             if (dtClientAuthority == null)
             {
                 dtClientAuthority = DX.Select(new ClientAuthority { ClientId = objClientLogin.ClientId, IsAllowView = true }, new ClientAuthority { eAuthority =0,IsAllowAddEdit=true, IsAllowView = true,ExpiryDate=System.DateTime.Now });
-                bool IsClientActive = DX.SelectCount(new Client { ClientId = objClientLogin.ClientId, eStatus = (int)eRflStatus.Active }) > 0;
+                bool IsClientActive = DX.SelectCount(new Client { ClientId = objClientLogin.ClientId, eStatus = (int)eStatus.Active }) > 0;
                 if (!IsClientActive) { dtClientAuthority = dtClientAuthority.Clone(); }
 
             }

@@ -348,10 +348,10 @@ public static DataTable GetdtSummary()
     DataTable dt = new DataTable();
     dt.Columns.Add("eSummary", typeof(int));
     dt.Columns.Add("SummaryName");
-    dt.Rows.Add(new object[] { 0, SummaryOperation.None });
-    dt.Rows.Add(new object[] { 2, SummaryOperation.Avg });
-    dt.Rows.Add(new object[] { 3, SummaryOperation.Count });
-    dt.Rows.Add(new object[] { 1, SummaryOperation.Sum });
+    dt.Rows.Add(new object[] { 0, eSummaryOperation.None });
+    dt.Rows.Add(new object[] { 2, eSummaryOperation.Avg });
+    dt.Rows.Add(new object[] { 3, eSummaryOperation.Count });
+    dt.Rows.Add(new object[] { 1, eSummaryOperation.Sum });
     return dt;
 }
 public static DataTable GetdtAlignment()
@@ -396,8 +396,8 @@ public static void CrateNotification(int ClientId, Int32 ComponantId, eComponant
                 eComponantType = (int)ComponantType,
                 eNotificationType = (int)NotificationType,
                 InsertTime = IndianDateTime.Now,
-                eReadStatus = (int)eReadStatus.Pending,
-                eViewStatus = (int)eViewStatus.Pending,
+                eReadStatus = (int)eMessageStatus.Unread,
+                eViewStatus = (int)eViewStatus.UnSeen,
                 NotificationText= NotificationText });
         }
     }

@@ -59,9 +59,9 @@ namespace BOL
                     lstSMSTemplate.Add(new SMSTemplate
                     {
                         ClientId = ClientId,
-                        eApprovalStatus = (int)eSMSApprovalStatus.Approved,
+                        eApprovalStatus = (int)eApprovalStatus.Approved,
                         eSMSLanguage = dr[CS.eSMSLanguage].zToInt(),
-                        eStatus = (int)eSMSStatus.Active,
+                        eStatus = (int)eStatus.Active,
                         eUnicode = dr[CS.eUnicode].zToInt(),
                         EventId = ClientEvent.SMSClientEventId,
                         SMSMemberGroupId = 0,
@@ -98,17 +98,17 @@ namespace BOL
         //Set Default SenderIdName
         public static void SetDefaultSenderId(int ClientId)
         {
-            DataTable dt = GetSMSSenderNameDt(new Query { SenderIdName = DefaultSenderId, ClientId = ClientId, eStatusNot = (int)eSMSStatus.Deleted });
+            DataTable dt = GetSMSSenderNameDt(new Query { SenderIdName = DefaultSenderId, ClientId = ClientId, eStatusNot = (int)eStatus.Delete });
             if (dt.Rows.Count == 0)
             {
-                DataTable dtProvider = DX.Select(new SMSProvider { eStatus = (int)eSMSStatus.Active }, new SMSProvider { SMSProviderId = 0 });
+                DataTable dtProvider = DX.Select(new SMSProvider { eStatus = (int)eStatus.Active }, new SMSProvider { SMSProviderId = 0 });
                 foreach (DataRow dr in dtProvider.Rows)
                 {
                     DX.InsertAsync(new SMSSenderName
                     {
                         ClientId = ClientId,
-                        eApprovalStatus = (int)eSMSApprovalStatus.Approved,
-                        eStatus = (int)eSMSStatus.Active,
+                        eApprovalStatus = (int)eApprovalStatus.Approved,
+                        eStatus = (int)eStatus.Active,
                         SenderIdName = DefaultSenderId,
                         SMSProviderId = dr[CS.SMSProviderId].zToInt()
                     });
@@ -129,7 +129,7 @@ namespace BOL
                 OldSenderIdName = DX.SelectList<SMSSenderName>(new SMSSenderName { SMSSenderNameId = SMSSenderNameId })[0].SenderIdName;
             }
 
-            List<SMSProvider> lstSMSProvider = DX.SelectList<SMSProvider>(new SMSProvider { eStatus = (int)eSMSStatus.Active });
+            List<SMSProvider> lstSMSProvider = DX.SelectList<SMSProvider>(new SMSProvider { eStatus = (int)eStatus.Active });
 
             foreach (SMSProvider objSMSProvider in lstSMSProvider)
             {
@@ -145,8 +145,8 @@ namespace BOL
 
                 if (lstSMSSenderName.Count == 0)
                 {
-                    objSMSSenderName.eStatus = (int)eSMSStatus.Active;
-                    objSMSSenderName.eApprovalStatus = AutoApprovedSenderId ? (int)eSMSApprovalStatus.Approved : (int)eSMSApprovalStatus.Pending;
+                    objSMSSenderName.eStatus = (int)eStatus.Active;
+                    objSMSSenderName.eApprovalStatus = AutoApprovedSenderId ? (int)eApprovalStatus.Approved : (int)eApprovalStatus.Pending;
                     DX.InsertAsync(objSMSSenderName);
                     InsertCount++;
 
@@ -156,13 +156,13 @@ namespace BOL
                         string Message = "UserID : " + objSMSProvider.UserName + " <br>" + " SenderId : " + objSMSSenderName.SenderIdName.ToUpper() + " <br>" + " Purpose : " + objSMSSenderName.SenderIdPurpose.ToUpper();
                     }
 
-                    if (objSMSProvider.ProviderCompany == (int)eSMSProviderCompany.MobileAdz)
+                    if (objSMSProvider.ProviderCompany == (int)eSMSProvider.MADzSMS)
                         new System.Threading.Thread(new System.Threading.ThreadStart(() => APICall("http://mobileadz.in/SenderidRequest.aspx?username=" + objSMSProvider.UserName + "&password=" + objSMSProvider.Password + "&senderid=" + objSMSSenderName.SenderIdName.ToUpper(), "GET", 600000))).Start();
                 }
                 else
                 {
                     if (objSMSSenderName.SenderIdName != OldSenderIdName && !AutoApprovedSenderId)
-                        objSMSSenderName.eApprovalStatus = (int)eSMSApprovalStatus.Pending;
+                        objSMSSenderName.eApprovalStatus = (int)eApprovalStatus.Pending;
 
                     objSMSSenderName.SMSSenderNameId = lstSMSSenderName[0].SMSSenderNameId;
                     DX.UpdateAsync(objSMSSenderName);

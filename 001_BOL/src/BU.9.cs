@@ -179,7 +179,7 @@ namespace BOL
             int OldStatus = (int)Validation.zToInt(dtOldZohoRFQ.Rows[0][CS.RFQStatus]);
             DataTable dtRFQPropForChange = DX.Select(new Query() { RFQId = RFQId }, eSP.qry_RFQ);
             int RFQStatus = (int)Validation.zToInt(dtRFQPropForChange.Rows[0][CS.RFQStatus]);
-            if (OldStatus != RFQStatus && (RFQStatus == (int)RFQStatusEnum.Accepted || RFQStatus == (int)RFQStatusEnum.Rejected))
+            if (OldStatus != RFQStatus && (RFQStatus == (int)eRFQStatus.Accepted || RFQStatus == (int)eRFQStatus.Rejected))
             {
                 string Vendor = string.Empty;
                 foreach (RFQItem objRFQItem in lstRFQItem)
@@ -475,7 +475,7 @@ namespace BOL
                     string strReplaceException = "";
                     DataTable dtInvoice = new DataTable();
                     dtInvoice.Rows.Add();
-                    string TableName = GetEnumDescriptionValue((eModule)objRFQ.eModule, eAttributeType.TableName);
+                    string TableName = GetEnumDescriptionValue((eModule)objRFQ.eModule, (int)eAttributeType.TableName);
                     ZU.ObjToDatatable(jToken, TableName + "_", ref dtInvoice, ref strReplaceException);
 
                     #region Replace Email Content

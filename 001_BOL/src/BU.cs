@@ -32,7 +32,7 @@ namespace BOL
 
         public static DataTable SetClientReminder()
         {
-            dtClientReminder = DX.Select(new Query() { eStatus = (int)eActiveStatus.Active, FromReminderDate = IndianDateTime.Today, ToReminderDate = IndianDateTime.Today.AddDays(2) }, eSP.qry_Client_Reminder);
+            dtClientReminder = DX.Select(new Query() { eStatus = (int)eStatus.Active, FromReminderDate = IndianDateTime.Today, ToReminderDate = IndianDateTime.Today.AddDays(2) }, eSP.qry_Client_Reminder);
             return dtClientReminder;
         }
         public static bool CheckDevelopeMode()
@@ -63,7 +63,7 @@ namespace BOL
                 DesignationId = 1,
                 eDefaultLanguage = 2,
                 eRouteType = 1,
-                eStatus = (int)eActiveStatus.Active,
+                eStatus = (int)eStatus.Active,
                 eTemplateRestriction = 1,
                 IsAdverticeClient = true,
                 IsAutoEventWish = true,

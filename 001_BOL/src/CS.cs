@@ -1442,6 +1442,11 @@ namespace BOL
         public static string subtag = "subtag";
         public static string CYVIBEXChequePrintinlblnamefontsize = "font-size: 14px !important;";
         public static string strChequeDate = "strChequeDate";
+        public static string SingleSpace = " ";
+        public static string SingleUnderscore = "_";
+        public static string Hash = "#";
+        public static string DoubleQuotes = "\"";
+        public static string CountryCode91 = "91";
         
     }
 }

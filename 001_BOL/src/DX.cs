@@ -14,7 +14,7 @@ namespace BOL
         public static int InsertSMSSubscription(this SMSSubscription objSMSSubscription, int? AssignSMS)
         {
             int RetValue = objSMSSubscription.Insert();
-            new SMSSubscriptionLog() { SMSSubscriptionId = RetValue, Remark = "Assign Balance", AssignSMS = AssignSMS, eOperation = (int)eSMSSubscriptionLogs.Add, InsertClientId = objSMSSubscription.InsertClientId, LogDate = IndianDateTime.Now }.InsertAsync();
+            new SMSSubscriptionLog() { SMSSubscriptionId = RetValue, Remark = "Assign Balance", AssignSMS = AssignSMS, eOperation = (int)eOperation.Insert, InsertClientId = objSMSSubscription.InsertClientId, LogDate = IndianDateTime.Now }.InsertAsync();
             return RetValue;
         }
         public static int UpdateSMSSubscription(this SMSSubscription obj, SMSSubscriptionPaymentDetail SMSSubscriptionPaymentDetail, int? AssignSMS)
@@ -63,7 +63,7 @@ namespace BOL
 
                 if (IsChangeFound)
                 {
-                    new SMSSubscriptionLog() { SMSSubscriptionId = obj.SMSSubscriptionId, Remark = Remark, AssignSMS = AssignSMS, eOperation = (int)eSMSSubscriptionLogs.Update, InsertClientId = obj.InsertClientId, LogDate = IndianDateTime.Now }.InsertAsync();
+                    new SMSSubscriptionLog() { SMSSubscriptionId = obj.SMSSubscriptionId, Remark = Remark, AssignSMS = AssignSMS, eOperation = (int)eOperation.Update, InsertClientId = obj.InsertClientId, LogDate = IndianDateTime.Now }.InsertAsync();
                 }
             }
             return RetValue;
@@ -86,7 +86,7 @@ namespace BOL
                 TaxAmount = obj.TaxAmount,
                 TaxRate = obj.TaxRate,
                 TotalAmount = obj.TotalAmount,
-                eOperration = (int)eSMSSubscriptionPaymentDetailLog.Insert,
+                eOperration = (int)eOperation.Insert,
                 InsertClientId = InsertClientId,
             }.Insert();
 
@@ -134,7 +134,7 @@ namespace BOL
                         TaxAmount = oldObj.TaxAmount,
                         TaxRate = oldObj.TaxRate,
                         TotalAmount = oldObj.TotalAmount,
-                        eOperration = (int)eSMSSubscriptionPaymentDetailLog.Update,
+                        eOperration = (int)eOperation.Update,
                         InsertClientId = InsertClientId,
                     }.Insert();
 

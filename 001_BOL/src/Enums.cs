@@ -3,6 +3,111 @@ using System.ComponentModel;
 
 namespace BOL
 {
+    public enum AcceptedRejectedEnum
+    {
+        Accepted = 1
+    }
+    public enum eAlignment
+    {
+        Left = 0,
+        Right = 1,
+        Center = 2
+    }
+    public enum eApprovalStatus
+    {
+        Pending = 1,
+        Approved = 2
+    }
+    public enum eAttributeType
+    {
+        TableName = 1
+    }
+    public enum eAuthority
+    {
+        SMSCompose = 1,
+        SMSTemplate,
+        SMSMember,
+        SMSMedia,
+        SMSLog,
+        SMSClientEvent,
+        SMSSenderId,
+        SMSViewSubscription,
+        BooksContact,
+        BooksItem,
+        SolmefenSKUMaster,
+        SolmefenSKUGenerator,
+        BooksBundle,
+        BooksViewItemStock,
+        BooksSalesOrder,
+        BooksSOPrint,
+        InventoryTransferOrder,
+        InventoryLoadingSlip,
+        InventoryLoadingSlipProcessStatus,
+        InventoryLoadingSlipApprovalStatus,
+        BooksSOtoPO,
+        BooksPackages,
+        BooksInvoice,
+        BooksInvoicePrint,
+        BooksPayment,
+        BooksBill,
+        BooksBillPrint,
+        BooksPurchaseOrder,
+        BooksPOPrint,
+        InventoryPurchaseReceive,
+        InventoryPRPrint,
+        BooksDCPrint,
+        BooksTOPrint,
+        InventoryPurchaseReceivePending,
+        BooksChequePrinting,
+        BooksQCReport,
+        BooksEstimatePrint,
+        BooksQuickBankReconciliation,
+        BooksCompanyProfile,
+        BooksCompanyFacility,
+        BooksIssueReturn,
+        BooksInwardOutward,
+        PrintBarcode,
+        BookItemGroup,
+        BookRFQSales,
+        BookRFQPurchase,
+        BooksWhatsApp = 301,
+        BooksCustomFunction,
+        CRMCustomFunction,
+        ZBOrganization,
+        StandaloneChequePrint,
+        SetUserAuthority,
+        ZBtoTally,
+        TallytoZB,
+        ExcelUtility,
+        EwayBillViewSubscription,
+        EwayBillLog,
+        EnableAccess
+    }
+    public enum eAutoWish
+    {
+        Send = 1
+    }
+    public enum eBarcodePrintFor
+    {
+        Item = 1
+    }
+    public enum eBearer
+    {
+        EqualToPayee = 1
+    }
+    public enum eBookNameValue
+    {
+        ItemAccountId = 1
+    }
+    public enum eChequeDetailPrint
+    {
+        InNotes = 1
+    }
+    public enum eChequeFormat
+    {
+        Horizontal = 1,
+        Vertical = 2
+    }
     public enum eClientOrgId : long
     {
         [Description("Northwind Sandbox Firm")]
@@ -231,6 +336,10 @@ namespace BOL
         Admin = 1,
         Client = 2
     }
+    public enum eDisplayReport
+    {
+        ShowIsPopupAndDisplay = 1
+    }
     public enum eDisposalInstruction
     {
         General = 1,
@@ -262,6 +371,15 @@ namespace BOL
         BusinessTaxNumberCertificate = 11,
         [Description("Individual’s ID (Passport)")]
         IndividualIDPassport = 12,
+    }
+    public enum eEnumData
+    {
+        enumname = 1,
+        name_ = 2
+    }
+    public enum eEnumType
+    {
+        ShortName = 2
     }
     public enum eEventName
     {
@@ -317,6 +435,10 @@ namespace BOL
         MicsMedia = 5,
         PDF = 6,
         URL = 7
+    }
+    public enum eFileWrite
+    {
+        ZohoError = 1
     }
     public enum eFolder
     {
@@ -434,6 +556,10 @@ namespace BOL
         business_registered_composition = 12,
         deemed_export = 13,
     }
+    public enum eGroup
+    {
+        Group = 1
+    }
     public enum eInvoiceStatus
     {
         [Description("Draft")]
@@ -522,6 +648,10 @@ namespace BOL
         Unread = 2,
         WithHold = 3
     }
+    public enum eMessageSpeed
+    {
+        OneMessagePerSec = 1
+    }
     #region Common
     public enum eModule
     {
@@ -566,7 +696,14 @@ namespace BOL
         [DescriptionWithValue("Shipments", "shipment", "SHIP", "")]
         shipments = 20,
         [DescriptionWithValue("Purchase Receives", "receive", "PR", "purchasereceives.get(\"receive_id\")")]
-        purchasereceives = 21
+        purchasereceives = 21,
+        Ads_Reminder = 22,
+        Table_Reservation = 23,
+        WhatsApp = 24,
+        WhatsAppWeb = 25,
+        SMS = 26,
+        Quick_Jaankari = 27,
+        CallingApps = 28
     }
     public enum eModuleBillField
     {

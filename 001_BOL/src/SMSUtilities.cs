@@ -90,7 +90,7 @@ namespace BOL
             try
             {
                 if (!(IsOnlySetSMSCount && !IsSendingPendingSMS0 && !IsSendingPendingSMS1 && !IsSendingPendingSMS2 && !IsSendingPendingSMS3))
-                    PendingSMS = DX.SelectCount(new SMSLog() { eSMSStatus = (Int32)eSMSStatus.Processed });
+                    PendingSMS = DX.SelectCount(new SMSLog() { eSMSStatus = (Int32)eSMSStatus.Pending });
                 else
                     PendingSMS = 0;
 
@@ -136,7 +136,7 @@ namespace BOL
                 if (!IsOnlySetAutoSMSCount)
                     SetAutoWish();
                 if (IsOnlySetAutoSMSCount || IsSendingPendingAutoSMSOdd || IsSendingPendingAutoSMSEven)
-                    AutoPendingSMS = DX.SelectCount(new SMSAutoLog() { eSMSStatus = (Int32)eSMSStatus.Processed });
+                    AutoPendingSMS = DX.SelectCount(new SMSAutoLog() { eSMSStatus = (Int32)eSMSStatus.Pending });
                 else
                     AutoPendingSMS = 0;
 
@@ -211,7 +211,7 @@ namespace BOL
 
                 SMSLog objSMSLog = new SMSLog()
                 {
-                    eSMSStatus = (Int32)eSMSStatus.Processed,
+                    eSMSStatus = (Int32)eSMSStatus.Pending,
                     eSMSResponse = (Int32)eSMSResponse.Submitted,
                     ClientId = objClient.ClientId,
                     MobileNo = MobileNo,
@@ -317,7 +317,7 @@ namespace BOL
         {
             if (lstThreadStack.Count == MaxThread)
                 return;
-            DataTable dtSMSLog = DX.Select(new SMSLog() { eSMSStatus = (Int32)eSMSStatus.Processed });
+            DataTable dtSMSLog = DX.Select(new SMSLog() { eSMSStatus = (Int32)eSMSStatus.Pending });
             if (dtSMSLog.Rows.Count > 0)
             {
                 for (int i = 0; i < MaxThread; i++)
@@ -639,7 +639,7 @@ namespace BOL
                     String MessageId = String.Empty;
 
                     String Response = String.Empty;
-                    SMSLog objDBSMSLog = new SMSLog() { SMSLogId = objSMSLog.SMSLogId, eSMSStatus = (Int32)eSMSStatus.Processed };
+                    SMSLog objDBSMSLog = new SMSLog() { SMSLogId = objSMSLog.SMSLogId, eSMSStatus = (Int32)eSMSStatus.Pending };
                     if (DX.SelectCount(objDBSMSLog) == 0)
                         return;
 
@@ -719,10 +719,10 @@ namespace BOL
         }
         private static eSMSResponse SendSMS_AllProvider(SMSLog objSMSLog, SMSProvider objSMSProvider, ref String MessageId, ref String Response)
         {
-            if (objSMSProvider.ProviderCompany == (Int32)eProviderCompany.MADz)
+            if (objSMSProvider.ProviderCompany == (Int32)eSMSProvider.MADzSMS)
                 return SendSMS_MADzUnicodeSchedule(objSMSLog.SMSText, objSMSLog.MobileNo, objSMSLog.SenderName, (eRouteType)objSMSLog.eRouteType.Value, objSMSLog.IsUnicode.Value, objSMSLog.ScheduleTime, objSMSProvider, (eSMSDisplayType)objSMSLog.eSMSDisplayType.Value, ref MessageId, ref Response);
             else
-                if (objSMSProvider.ProviderCompany == (Int32)eProviderCompany.BulkSMSIndia)
+                if (objSMSProvider.ProviderCompany == (Int32)eSMSProvider.BulkSMSIndia)
                 return SendSMS_BulkSMSIndiaUnicodeSchedule(objSMSLog.SMSText, objSMSLog.MobileNo, objSMSLog.SenderName, (eRouteType)objSMSLog.eRouteType.Value, objSMSLog.IsUnicode.Value, objSMSLog.ScheduleTime, objSMSProvider, (eSMSDisplayType)objSMSLog.eSMSDisplayType.Value, ref MessageId, ref Response);
             else
                 return SendSMS_GatewayUnicodeSchedule(objSMSLog.SMSText, objSMSLog.MobileNo, objSMSLog.SenderName, (eRouteType)objSMSLog.eRouteType.Value, objSMSLog.IsUnicode.Value, objSMSLog.ScheduleTime, objSMSProvider, (eSMSDisplayType)objSMSLog.eSMSDisplayType.Value, ref MessageId, ref Response);
@@ -785,7 +785,7 @@ namespace BOL
                                 if (IsSendingPendingSMS0 || IsSendingPendingSMS1 || IsSendingPendingSMS2 || IsSendingPendingSMS3)
                                 {
                                     if (i % 100 == 0)
-                                        if (DX.SelectCount(new SMSLog() { eSMSStatus = (Int32)eSMSStatus.Processed }) > ThreadSafeCount)
+                                        if (DX.SelectCount(new SMSLog() { eSMSStatus = (Int32)eSMSStatus.Pending }) > ThreadSafeCount)
                                         {
                                             IsReset = true;
                                             break;
@@ -897,10 +897,10 @@ namespace BOL
             else
             {
                 string Response = "";
-                if (objSMSProvider.ProviderCompany == (Int32)eProviderCompany.MADz)
+                if (objSMSProvider.ProviderCompany == (Int32)eSMSProvider.MADzSMS)
                     Response = BU.APICall("http://mobileadz.in/dlr.aspx?msgid=" + MessageId, "GET", 600000);
                 else
-                if (objSMSProvider.ProviderCompany == (Int32)eProviderCompany.BulkSMSIndia)
+                if (objSMSProvider.ProviderCompany == (Int32)eSMSProvider.BulkSMSIndia)
                     Response = BU.APICall("http://sms.bulksmsind.in/getDLR?username=" + objSMSProvider.UserName + "&apikey=" + objSMSProvider.APIKey + "&msgid=" + MessageId, "GET", 600000);
                 else
                     Response = BU.APICall("http://login.smsgatewayhub.com/smsapi/checkdelivery.aspx?user=" + objSMSProvider.UserName + "&password=" + objSMSProvider.Password + "&messageid=" + MessageId, "GET", 600000);
@@ -915,7 +915,7 @@ namespace BOL
                 }
                 else
                 {
-                    if (objSMSProvider.ProviderCompany == (Int32)eProviderCompany.BulkSMSIndia)
+                    if (objSMSProvider.ProviderCompany == (Int32)eSMSProvider.BulkSMSIndia)
                         Response = Response.Replace("[", "").Replace("{", "").Replace("\"", "").Replace(":", "").Replace("}", "").Replace("]", "").Replace("dlr_status", "");
                     if (Response == "SUBMITED") Response = eDeliveryResponse.SUBMITTED.ToString();
                     if (Response.ToUpper().Contains("PENDING") || Response.ToUpper().Contains("SUBMITTED") || Response.Trim() == "#")
@@ -1188,10 +1188,10 @@ namespace BOL
                                     OrganizationId = ZOHO_OrgId,
                                     MobileNo = ContactMobileNo,
                                     NotificationText = SMSText,
-                                    eDownloadPDF = (Int32)eDownloadPDF.No,
+                                    eDownloadPDF = (Int32)eYesNo.No,
                                     InsertTime = IndianDateTime.Now,
                                     LastUpdateTime = IndianDateTime.Now,
-                                    eWhatsAppStatus = ((Int32)eZohoStatus.New),
+                                    eWhatsAppStatus = ((Int32)eWhatsAppStatus.Pending),
                                     TryCount = 0
                                 };
                                 if (lstWAFiles.Count > 0)
@@ -1429,7 +1429,7 @@ namespace BOL
 
                 SMSAutoLog objSMSAutoLog = new SMSAutoLog()
                 {
-                    eSMSStatus = (Int32)eSMSStatus.Processed,
+                    eSMSStatus = (Int32)eSMSStatus.Pending,
                     eSMSResponse = (Int32)eSMSResponse.Pending,
                     ClientId = ClientId,
                     MobileNo = MobileNo,
@@ -1497,7 +1497,7 @@ namespace BOL
         #region SendSMSAutoLogSMS
         public static void SendPendingAutoSMSThread()
         {
-            if (DX.SelectCount(new SMSAutoLog { eSMSStatus = (Int32)eSMSStatus.Processed }) == 0)
+            if (DX.SelectCount(new SMSAutoLog { eSMSStatus = (Int32)eSMSStatus.Pending }) == 0)
                 return;
             if (!IsSendingPendingAutoSMSEven)
                 new Thread(SendPendingAutoSMSEven).Start();
@@ -1513,7 +1513,7 @@ namespace BOL
             {
                 while (IsSendingPendingAutoSMSEven)
                 {
-                    List<SMSAutoLog> lstSMSLog = DX.SelectList<SMSAutoLog>(new SMSAutoLog() { eSMSStatus = (Int32)eSMSStatus.Processed });
+                    List<SMSAutoLog> lstSMSLog = DX.SelectList<SMSAutoLog>(new SMSAutoLog() { eSMSStatus = (Int32)eSMSStatus.Pending });
                     if (lstSMSLog.Count == 0)
                     {
                         break;
@@ -1549,7 +1549,7 @@ namespace BOL
                 int count = 0;
                 while (IsSendingPendingAutoSMSOdd && count < 3)
                 {
-                    DataTable dtSMSLog = DX.Select(new SMSAutoLog() { eSMSStatus = (Int32)eSMSStatus.Processed });
+                    DataTable dtSMSLog = DX.Select(new SMSAutoLog() { eSMSStatus = (Int32)eSMSStatus.Pending });
                     if (dtSMSLog.Rows.Count == 0)
                     {
                         break;
@@ -1582,11 +1582,11 @@ namespace BOL
         {
             try
             {
-                if (DX.SelectCount(new SMSAutoLog() { SMSAutoLogId = objSMSAutoLog.SMSAutoLogId, eSMSStatus = (Int32)eSMSStatus.Processed }) == 0)
+                if (DX.SelectCount(new SMSAutoLog() { SMSAutoLogId = objSMSAutoLog.SMSAutoLogId, eSMSStatus = (Int32)eSMSStatus.Pending }) == 0)
                     return;
                 DataTable dt = DX.Select(new SMSAutoLog() { ClientId = objSMSAutoLog.ClientId, EventId = objSMSAutoLog.EventId, MobileNo = objSMSAutoLog.MobileNo, eSMSSource = objSMSAutoLog.eSMSSource });
 
-                DataRow[] drs = dt.Select($"eSMSStatus <> {((int)eSMSStatus.Processed).ToString()} AND SMSSendTime > '" + IndianDateTime.Today + "'  AND SMSSendTime < '" + IndianDateTime.Today.AddDays(1) + "'", "");
+                DataRow[] drs = dt.Select($"eSMSStatus <> {((int)eSMSStatus.Pending).ToString()} AND SMSSendTime > '" + IndianDateTime.Today + "'  AND SMSSendTime < '" + IndianDateTime.Today.AddDays(1) + "'", "");
                 String MessageId = String.Empty;
                 if (drs.Length > 0)
                 {
@@ -1826,10 +1826,10 @@ namespace BOL
             else
             {
                 string Response = "";
-                if (objSMSProvider.ProviderCompany == (Int32)eProviderCompany.MADz)
+                if (objSMSProvider.ProviderCompany == (Int32)eSMSProvider.MADzSMS)
                     Response = BU.APICall("http://mobileadz.in/dlr.aspx?msgid=" + MessageId, "GET", 600000);
                 else
-                if (objSMSProvider.ProviderCompany == (Int32)eProviderCompany.BulkSMSIndia)
+                if (objSMSProvider.ProviderCompany == (Int32)eSMSProvider.BulkSMSIndia)
                     Response = BU.APICall("http://sms.bulksmsind.in/getDLR?username=" + objSMSProvider.UserName + "&apikey=" + objSMSProvider.APIKey + "&msgid=" + MessageId, "GET", 600000);
                 else
                     Response = BU.APICall("http://login.smsgatewayhub.com/smsapi/checkdelivery.aspx?user=" + objSMSProvider.UserName + "&password=" + objSMSProvider.Password + "&messageid=" + MessageId, "GET", 600000);
@@ -1843,7 +1843,7 @@ namespace BOL
                 }
                 else
                 {
-                    if (objSMSProvider.ProviderCompany == (Int32)eProviderCompany.BulkSMSIndia)
+                    if (objSMSProvider.ProviderCompany == (Int32)eSMSProvider.BulkSMSIndia)
                         Response = Response.Replace("[", "").Replace("{", "").Replace("\"", "").Replace(":", "").Replace("}", "").Replace("]", "").Replace("dlr_status", "");
                     if (Response == "SUBMITED") Response = eDeliveryResponse.SUBMITTED.ToString();
                     if (Response.ToUpper().Contains("PENDING") || Response.ToUpper().Contains("SUBMITTED") || Response.Trim() == "#")

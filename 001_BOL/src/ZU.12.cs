@@ -28,7 +28,6 @@ using Newtonsoft.Json.Linq;
 using System.Drawing;
 using BOL;
 using NReco.PdfGenerator;
-using iTextSharp.text.pdf.parser;
 
 namespace BOL
 {

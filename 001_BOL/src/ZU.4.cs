@@ -199,7 +199,7 @@ namespace BOL
         public static List<NameValue> GetWhatsAppPlaceHolder(eModule Module)
         {
             List<NameValue> lstPlaceHolder = new List<NameValue>();
-            string preFix = "##" + BU.GetEnumDescriptionValue(Module, eEnumType.ShortName) + "_";
+            string preFix = "##" + BU.GetEnumDescriptionValue(Module, (int)eEnumType.ShortName) + "_";
             switch (Module)
             {
                 case eModule.customer:

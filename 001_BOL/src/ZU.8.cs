@@ -37,6 +37,10 @@ namespace BOL
             if (Validation.zIsNullOrEmpty(CFLabel)) return "";
             else return CFLabel.Replace(CS.SingleSpace, CS.SingleUnderscore).Replace(CS.Hash, "");
         }
+        public static string GetMobileNumberWithCode(this string MobileNo, string CountryCode)
+        {
+            return BU.GetMobileNumberWithCode(MobileNo, CountryCode);
+        }
 
         /// <summary>
         /// Sums quantity over all line items and stores the total in row 0 of dtModuleDetail, under
@@ -284,7 +288,7 @@ namespace BOL
                     // The number is normalised with BU.GetMobile and is queued for the customer
                     // only if it then passes zIsMobile. Rows start as Pending with TryCount 0.
                     _mobilenumber = BU.GetMobile(_mobilenumber);
-                    if (Validation.zIsMobile(_mobilenumber)) DX.Insert(new ZohoWhatsAppMsg() { ClientId = LoginClientId, OrganizationId = LoginOrgId, MobileNo = _mobilenumber.GetMobileNumberWithCode(CS.CountryCode91), NotificationText = UserMessage, eDownloadPDF = (int)eDownloadPDF.No, InsertTime = IndianDateTime.Now, LastUpdateTime = IndianDateTime.Now, eWhatsAppStatus = (int)eWhatsAppStatus.Pending, TryCount = 0 });
+                    if (Validation.zIsMobile(_mobilenumber)) DX.Insert(new ZohoWhatsAppMsg() { ClientId = LoginClientId, OrganizationId = LoginOrgId, MobileNo = _mobilenumber.GetMobileNumberWithCode(CS.CountryCode91), NotificationText = UserMessage, eDownloadPDF = (int)eYesNo.No, InsertTime = IndianDateTime.Now, LastUpdateTime = IndianDateTime.Now, eWhatsAppStatus = (int)eWhatsAppStatus.Pending, TryCount = 0 });
                 }
                 // The staff notice reuses the normalised number even when it failed zIsMobile, and
                 // shows an empty contact number when none was given.
@@ -299,7 +303,7 @@ namespace BOL
                 // was queued.
                 foreach (string objMobile in lstMobile)
                 {
-                    DX.Insert(new ZohoWhatsAppMsg() { ClientId = LoginClientId, OrganizationId = LoginOrgId, MobileNo = objMobile.GetMobileNumberWithCode(CS.CountryCode91), NotificationText = UserMessage, eDownloadPDF = (int)eDownloadPDF.No, InsertTime = IndianDateTime.Now, LastUpdateTime = IndianDateTime.Now, eWhatsAppStatus = (int)eWhatsAppStatus.Pending, TryCount = 0 });
+                    DX.Insert(new ZohoWhatsAppMsg() { ClientId = LoginClientId, OrganizationId = LoginOrgId, MobileNo = objMobile.GetMobileNumberWithCode(CS.CountryCode91), NotificationText = UserMessage, eDownloadPDF = (int)eYesNo.No, InsertTime = IndianDateTime.Now, LastUpdateTime = IndianDateTime.Now, eWhatsAppStatus = (int)eWhatsAppStatus.Pending, TryCount = 0 });
                 }
             }
             // A fresh estimate object carrying only the id and the tracking fields is sent, so the

@@ -420,7 +420,7 @@ namespace BOL
             ZohoOrganization objZohoOrganization = new ZohoOrganization();
             try
             {
-                string AppUrl = "http://addon.example/API/ZOHO/CFBOL.aspx?";
+                string AppUrl = BU.AddOnURL + "API/ZOHO/CFBOL.aspx?";
                 AppUrl += CC.Encrypt(CS.CF, false) + "=" + CC.Encrypt("3", false) + "&" + CC.Encrypt(CS.OrganizationId, false) + "=" + CC.Encrypt(OrganizationId, false);
                 ZOHOBOLComm objZOHOBOLComm = JU.zDeserializeJSON<ZOHOBOLComm>(BU.APICall(AppUrl, "GET"));
                 if (objZOHOBOLComm.Success == CS.success)

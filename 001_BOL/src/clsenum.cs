@@ -173,7 +173,9 @@ namespace BOL
         Succeeded = 3,
         Fail = 4,
         NotSent = 5,
-        FailByProvider = 6
+        FailByProvider = 6,
+        Submitted = 7,
+        Refundable = 8
     }
     public enum eSMSSource
     {
@@ -192,6 +194,7 @@ namespace BOL
     public enum eSMSStatus
     {
         Pending = 2,
+        Sent = 3,
         Completed = 5,
         Responded = 6
     }
@@ -453,7 +456,50 @@ namespace BOL
         [Description("Vendor")]
         Vendor = 15,
         [Description("Quotes")]
-        Estimate = 16
+        Estimate = 16,
+        [Description("Credit Note Refund")]
+        CreditNoteRefund = 17,
+        // The same voucher types under the names the ZB to Tally program uses.
+        [Description("Sales")]
+        Sales = Invoice,
+        [Description("Purchase")]
+        Purchase = Bill,
+        [Description("Purchase")]
+        Purchases = Bill,
+        [Description("Purchase")]
+        PurchaseVoucher = Bill,
+        [Description("Receipt")]
+        Receipt = CustomerPayment,
+        [Description("Receipt")]
+        ReceiptVoucher = CustomerPayment,
+        [Description("Payment")]
+        Payment = VendorPayment,
+        [Description("Payment")]
+        PaymentVoucher = VendorPayment,
+        [Description("Payment")]
+        PaymentMade = VendorPayment,
+        [Description("Credit Note")]
+        CreditNoteVoucher = CreditNote,
+        [Description("Debit Note")]
+        VendorCreditVoucher = VendorCredit,
+        [Description("Journal")]
+        JournalVoucher = Journal,
+        [Description("Expense")]
+        ExpenseVoucher = Expense,
+        [Description("Bank Transaction")]
+        BankTranferVoucher = BankTransaction,
+        [Description("Quotes")]
+        EstimateVoucher = Estimate,
+        [Description("Item")]
+        ItemCode = Item,
+        [Description("Customer")]
+        ContactPerson = Customer,
+        [Description("Customer")]
+        Contact = Customer,
+        [Description("Vendor")]
+        Supplier = Vendor,
+        [Description("Vendor")]
+        Group = Vendor
     }
     public enum eWASendingSpeed
     {
@@ -501,7 +547,8 @@ namespace BOL
     public enum eWishStatus
     {
         Pending = 1,
-        Sent = 2
+        Sent = 2,
+        Summarize = 3
     }
     public enum eYesNo
     {
@@ -529,12 +576,20 @@ namespace BOL
     public enum eZBtoTallyAccountAs
     {
         Combine = 1,
-        Seperate = 2
+        Seperate = 2,
+        Group = Combine,
+        Ledger = Seperate
     }
     public enum eZBtoTallyExpenseAs
     {
         Journal = 1,
-        PaymentMade = 2
+        PaymentMade = 2,
+        MainGroup = Journal,
+        PaymentVoucher = PaymentMade
+    }
+    public enum eItemTaxType
+    {
+        GST = 1
     }
     public enum eZBtoTallyVersion
     {
@@ -584,7 +639,29 @@ namespace BOL
         [Description("zohoPOS/zohoposapi")]
         ZohoPOS = 11,
         [Description("ZohoReports/reportsapi")]
-        ZohoAnalyticsV2 = 101
+        ZohoAnalyticsV2 = 101,
+        [Description("zohoexpense/expenseapi")]
+        ExpenseV2 = 12,
+        ZKE = 13,
+        // The same apps under the names the ZB to Tally program uses.
+        [Description("ZohoBooks/booksapi")]
+        BOOKS = ZohoBooks,
+        [Description("ZohoBooks/booksapi")]
+        Books = ZohoBooks,
+        [Description("ZohoInventory/inventoryapi")]
+        ZOHO_INVENTORY = ZohoInventory,
+        [Description("ZohoInventory/inventoryapi")]
+        Inventory = ZohoInventory,
+        [Description("ZohoInventory/inventoryapi")]
+        ZI = ZohoInventory,
+        [Description("zohoinvoice/invoiceapi")]
+        ZOHO_INVOICE = ZohoInvoices,
+        [Description("zohobilling/zohobillingapi")]
+        BILLS = ZohoBilling,
+        [Description("zohobilling/zohobillingapi")]
+        Billing = ZohoBilling,
+        [Description("zohoexpense/expenseapi")]
+        Expense = ZohoExpenses
     }
     public enum eZohoApprovalStatus
     {

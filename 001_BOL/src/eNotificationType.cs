@@ -8,5 +8,6 @@ namespace BOL {
         BookRFQResponse = 7,
         ApprovalFeature = 8,
         SMSSend = 101,
+        MailSend = 102,
     }
 }

@@ -2,11 +2,20 @@ using System;
 
 public class IndianDateTime
 {
+    // Windows names the zone "India Standard Time"; Mono on Linux knows it as "Asia/Kolkata".
+    private static TimeZoneInfo IndianZone
+    {
+        get
+        {
+            try { return TimeZoneInfo.FindSystemTimeZoneById("India Standard Time"); }
+            catch (TimeZoneNotFoundException) { return TimeZoneInfo.FindSystemTimeZoneById("Asia/Kolkata"); }
+        }
+    }
     public static DateTime Now
     {
         get
         {
-            TimeZoneInfo INDIAN_ZONE = TimeZoneInfo.FindSystemTimeZoneById("India Standard Time");
+            TimeZoneInfo INDIAN_ZONE = IndianZone;
             DateTime utcTime = DateTime.Now;
             return TimeZoneInfo.ConvertTime(utcTime, INDIAN_ZONE);
         }
@@ -15,7 +24,7 @@ public class IndianDateTime
     {
         get
         {
-            TimeZoneInfo INDIAN_ZONE = TimeZoneInfo.FindSystemTimeZoneById("India Standard Time");
+            TimeZoneInfo INDIAN_ZONE = IndianZone;
             DateTime utcTime = DateTime.Now;
             return TimeZoneInfo.ConvertTime(utcTime, INDIAN_ZONE).Date;
         }

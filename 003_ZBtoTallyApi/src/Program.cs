@@ -9,6 +9,10 @@ namespace ZBtoTally.Api
         public static void Main(string[] args)
         {
             string url = GetArg(args, "--url") ?? "http://127.0.0.1:5180";
+            // The outside servers (add-on server, Zoho Books and Inventory APIs); unset, the code's own addresses stand.
+            BOL.BU.AddOnURL = GetArg(args, "--addon") ?? BOL.BU.AddOnURL;
+            BOL.ZOHO.ZohoAPI.LastZBUrl = GetArg(args, "--zoho-books") ?? BOL.ZOHO.ZohoAPI.LastZBUrl;
+            BOL.ZOHO.ZohoAPI.LastZIUrl = GetArg(args, "--zoho-inventory") ?? BOL.ZOHO.ZohoAPI.LastZIUrl;
             using (WebApp.Start<Startup>(url))
             {
                 Console.WriteLine("ZBtoTally backend listening on " + url);

@@ -27,7 +27,7 @@ namespace ZBtoTally.Api.Controllers
             try { dto.Port = SysConfigStore.GetSysValue(CS.SysPort); } catch { dto.Port = "9000"; }
             try { dto.IpAddress = SysConfigStore.GetSysValue(CS.SysIPAddress); } catch { dto.IpAddress = CS.Localhost; }
             if (string.IsNullOrWhiteSpace(dto.IpAddress)) dto.IpAddress = CS.Localhost;
-            try { dto.TallyVersion = System.Convert.ToInt32(SysConfigStore.GetSysValue(CS.eZBtoTallyVersion)); } catch { dto.TallyVersion = (int)eZBtoTallyVersion.latest; }
+            try { dto.TallyVersion = System.Convert.ToInt32(SysConfigStore.GetSysValue(CS.eZBtoTallyVersion)); } catch { dto.TallyVersion = (int)eZBtoTallyVersion._6x; }
             try { dto.ExpenseAs = System.Convert.ToInt32(SysConfigStore.GetSysValue(CS.SysExpenseAs)); } catch { dto.ExpenseAs = 1; }
             try { dto.PurchaseAccountAs = System.Convert.ToInt32(SysConfigStore.GetSysValue(CS.SysPurchaseAccountAs)); } catch { dto.PurchaseAccountAs = 1; }
             try { dto.SalesAccountAs = System.Convert.ToInt32(SysConfigStore.GetSysValue(CS.SysSalesAccountAs)); } catch { dto.SalesAccountAs = 1; }

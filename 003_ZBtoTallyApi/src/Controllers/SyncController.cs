@@ -281,8 +281,8 @@ namespace ZBtoTally.Api.Controllers
                         DataRow[] transRows = dtFund.Select(CS.VoucherNumber + "='" + FilterLiteral(distinctRow[CS.VoucherNumber]) + "' AND " + CS.ZID + "='" + FilterLiteral(distinctRow[CS.ZID]) + "'");
                         if (transRows.Length > 0)
                         {
-                            distinctRow[CS.ContactId] = transRows[0][CS.ContactId];
-                            distinctRow[CS.ContactName] = transRows[0][CS.ContactName];
+                            if (dtFund.Columns.Contains(CS.ContactId)) distinctRow[CS.ContactId] = transRows[0][CS.ContactId];
+                            if (dtFund.Columns.Contains(CS.ContactName)) distinctRow[CS.ContactName] = transRows[0][CS.ContactName];
                         }
                     }
                     dtVoucher.Merge(dtDistinct);

@@ -13,6 +13,7 @@
 using BOL;
 using BOL.Tally;
 using BOL.ZOHO;
+using Address = BOL.ZOHO.Address;
 using System;
 using System.Collections.Generic;
 using System.Linq;

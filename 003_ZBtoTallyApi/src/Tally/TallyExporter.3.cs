@@ -18,6 +18,7 @@ using System.Web;
 using BOL;
 using BOL.Tally;
 using BOL.ZOHO;
+using Address = BOL.ZOHO.Address;
 using Newtonsoft.Json;
 using Utility;
 
@@ -320,7 +321,7 @@ namespace ZBtoTally.Api.Tally
             }
 
             object objZBVoucher = isJournal
-                                      ? ZU.Get<Journal>(ZBVoucherId, OrgId, false, "", "", eZohoApp.Books, true, LoginClientId)
+                                      ? ZU.Get<BOL.ZOHO.Journal>(ZBVoucherId, OrgId, false, "", "", eZohoApp.Books, true, LoginClientId)
                                       : isExpense
                                             ? ZU.Get<Expense>(ZBVoucherId, OrgId, false, "", "", App, true, LoginClientId)
                                             : ZU.Get<BankTransaction>(ZBVoucherId, OrgId, false, "", "", eZohoApp.Books, true, LoginClientId);

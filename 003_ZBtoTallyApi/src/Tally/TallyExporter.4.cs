@@ -92,7 +92,7 @@ namespace ZBtoTally.Api.Tally
         /// </summary>
         /// <param name="ZBDate">Date from ZB (XML format)</param>
         /// <returns>yyyymmdd, -> 20150101 => 1 Jan 2015</returns>
-        public static string ConvertorGetDate_ZBToTally(string ZBDate, bool IsSetFirst, string DateFormate)
+        public static string ConvertorGetDate_ZBToTally(string ZBDate, bool IsSetFirst, string DateFormate = null)
         {
             // Empty input gives an empty string, so an absent date never reaches the parse below.
             if (Validation.zIsNullOrEmpty(ZBDate))
@@ -175,7 +175,7 @@ namespace ZBtoTally.Api.Tally
         /// <param name="FormulaText">N.E: NOT $$Issubgroupof:$PARENT:$$String:"NetWorth"</param>
         /// <param name="objStaticVariables">Tally Environment Setup</param>
         /// <returns>Data from Tally</returns>
-        public static ENVELOPE GetTallyData(string CollectionType, STATICVARIABLES objStaticVariables, List<string> lstCollectionFetch, string FormulaText, bool IsWriteLog)
+        public static ENVELOPE GetTallyData(string CollectionType, STATICVARIABLES objStaticVariables, List<string> lstCollectionFetch, string FormulaText, bool IsWriteLog = false)
         {
             // Builds an EXPORT request for a collection. The ID in the header, the collection
             // NAME, and the FILTER and SYSTEM names below must keep matching strings, because the
@@ -405,7 +405,7 @@ namespace ZBtoTally.Api.Tally
         /// first branch that matches wins, and text matching no branch is returned as given, with
         /// its original casing.
         /// </summary>
-        public static string GetAccountType(string AccType, string Parent, string AccountName, bool IsGetZBType)
+        public static string GetAccountType(string AccType, string Parent, string AccountName, bool IsGetZBType = false)
         {
             // A null or empty type gives the string "0", not an empty string.
             if (Validation.zIsNullOrEmpty(AccType)) return "0";

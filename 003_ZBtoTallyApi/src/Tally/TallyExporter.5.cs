@@ -20,7 +20,7 @@ namespace ZBtoTally.Api.Tally
 
             // Fetches the contact by id for the given organisation and token; the result is
             // checked below before any field is used.
-            var objContact = BOL.ZU.Get<BOL.ZOHO.Contact>(ContactId, OrgId, AuthToken: AuthToken, ZohoApp: ZohoApp, LoginClientId: LoginClientId);
+            var objContact = BOL.ZU.Get<BOL.ZOHO.Contact>(ContactId, OrgId, AuthToken: AuthToken, ZohoApp: ZohoApp, ClientId: LoginClientId);
 
             //--Validate
             if (Utility.Validation.zIsNullOrEmpty(objContact.contact_id) && !Utility.Validation.zIsNullOrEmpty(objContact.ErrorMessage))
@@ -41,11 +41,11 @@ namespace ZBtoTally.Api.Tally
             var objResp = GetTallyData("LEDGER", objStatic, new List<string>() { "*" }, strFilter, false);
 
             // A missing level anywhere in the response chain is treated as a failed lookup and its
-            // RESPONSE is returned as is; an empty ledger list is not an error and leads to the
-            // create path.
+            // RESPONSE (or, when Tally sent none, a failed one) is returned; an empty ledger list is
+            // not an error and leads to the create path.
             if (objResp.BODY == null || objResp.BODY.DATA == null || objResp.BODY.DATA.COLLECTION == null || objResp.BODY.DATA.COLLECTION.lstLEDGER == null) //it means Error
             {
-                return objResp.RESPONSE;
+                return objResp.RESPONSE ?? new BOL.Tally.RESPONSE { ERRORS = "1", LINEERROR = "Could not read ledger " + objContact.contact_name + " from Tally.", IsSuccess = false };
             }
 
             BOL.Tally.LEDGER objLedger = new BOL.Tally.LEDGER();

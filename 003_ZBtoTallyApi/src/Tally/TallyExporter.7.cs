@@ -11,6 +11,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using BOL;
+using ZOHO = BOL.ZOHO;
 using System.Text.RegularExpressions;
 
 namespace ZBtoTally.Api.Tally

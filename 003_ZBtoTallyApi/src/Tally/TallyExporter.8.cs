@@ -108,7 +108,7 @@ namespace ZBtoTally.Api.Tally
             }
             catch { }
             objVOUCHER.DATE = ConvertorGetDate_ZBToTally(GetProperty(objZBVoucher, CS.date), true, "yyyyMMdd");
-            objVOUCHER.VOUCHERTYPENAME = eVoucherType.Consumption.GetDescription();
+            objVOUCHER.VOUCHERTYPENAME = BU.GetDescription(eVoucherType.Consumption);
             objVOUCHER.PERSISTEDVIEW = "Consumption Voucher View";
             objVOUCHER.EFFECTIVEDATE = objVOUCHER.DATE;
             objVOUCHER.ISINVOICE = CS.Yes;

@@ -10,7 +10,7 @@ namespace ZBtoTally.Api.Tally
         public static DataTable LstToVoucherDt<T>(List<T> lstModule, eVoucherType VoucherType)
         {
             List<string> lstDateColumns = new List<string>();
-            DataTable dt = lstModule.lsttoDataTable(ref lstDateColumns);
+            DataTable dt = ZU.lsttoDataTable(lstModule, ref lstDateColumns);
 
             for (int i = 0; i < dt.Columns.Count; i++)
             {
@@ -22,7 +22,7 @@ namespace ZBtoTally.Api.Tally
                         dt.Columns[i].ColumnName = dt.Columns[i].Caption = CS.Date;
                     }
                     else if (((VoucherType == eVoucherType.Payment || VoucherType == eVoucherType.Purchases || VoucherType == eVoucherType.Sales || VoucherType == eVoucherType.CreditNote || VoucherType == eVoucherType.JournalVoucher || VoucherType == eVoucherType.VendorCredit || VoucherType == eVoucherType.Estimate)
-                        && dt.Columns[i].ColumnName == CS.total) || ((VoucherType == eVoucherType.PaymentMade || VoucherType == eVoucherType.CreditNoteRefund || VoucherType == eVoucherType.Expense) && dt.Columns[i].ColumnName == CS.amount))
+                        && dt.Columns[i].ColumnName == CS.total) || ((VoucherType == eVoucherType.PaymentMade || VoucherType == eVoucherType.CreditNoteRefund || VoucherType == eVoucherType.Expense || VoucherType == eVoucherType.BankTransaction) && dt.Columns[i].ColumnName == CS.amount))
                     {
                         dt.Columns[i].ColumnName = dt.Columns[i].Caption = CS.Total;
                     }

@@ -1,0 +1,92 @@
+using System.Collections.Generic;
+
+namespace BOL.ZOHO
+{
+    public class Invoice
+    {
+        public string ErrorMessage { get; set; }
+        public string OrganizationId { get; set; }
+        public string OrganizationName { get; set; }
+        public string invoice_id { get; set; }
+        public string invoice_number { get; set; }
+        public string type { get; set; }
+        public string status { get; set; }
+        public string date { get; set; }
+        public string customer_id { get; set; }
+        public string customer_name { get; set; }
+        public string reference_number { get; set; }
+        public string payment_terms_label { get; set; }
+        public string currency_code { get; set; }
+        public string currency_symbol { get; set; }
+        public double exchange_rate { get; set; }
+        public bool? is_inclusive_tax { get; set; }
+        public bool? is_reverse_charge_applied { get; set; }
+        public List<LineItem> line_items { get; set; }
+        public double sub_total { get; set; }
+        public double tax_total { get; set; }
+        public double total { get; set; }
+        public List<Tax> taxes { get; set; }
+        public List<Tax> reverse_charge_vat_summary { get; set; }
+        public double adjustment { get; set; }
+        public string discount { get; set; }
+        public double discount_amount { get; set; }
+        public string discount_account_id { get; set; }
+        public double shipping_charge { get; set; }
+        public double? shipping_charge_tax_percentage { get; set; }
+        public double amount_applied { get; set; }
+        public double tax_amount_withheld { get; set; }
+        public string place_of_supply { get; set; }
+        public string gst_treatment { get; set; }
+        public string gst_no { get; set; }
+        public string reason_for_debit_note { get; set; }
+        public ReferenceInvoice reference_invoice { get; set; }
+        public string ewaybill_number { get; set; }
+        public EinvoiceDetails einvoice_details { get; set; }
+        public Address billing_address { get; set; }
+        public Address shipping_address { get; set; }
+        public string notes { get; set; }
+        public List<CustomField> custom_fields { get; set; }
+        public List<TdsSummary> tds_summary { get; set; }
+        public double? tds_percent { get; set; }
+        public double? tds_amount { get; set; }
+        public string tds_tax_id { get; set; }
+        public string tds_tax_name { get; set; }
+        public double? tcs_amount { get; set; }
+        public double? tcs_percent { get; set; }
+        public string tcs_tax_id { get; set; }
+        public string tcs_tax_name { get; set; }
+        public string branch_id { get; set; }
+        public string branch_name { get; set; }
+        public string location_name { get; set; }
+        public string created_time { get; set; }
+        public string last_modified_time { get; set; }
+        public string ModuleName = "invoices";
+        public string ObjectName = "invoice";
+    }
+
+    public class InvoicesList
+    {
+        public InvoicesList()
+        {
+            invoices = new List<Invoice>();
+        }
+        public string ErrorMessage { get; set; }
+        public List<Invoice> invoices { get; set; }
+        public PageContext page_context { get; set; }
+        public string ModuleName = "invoices";
+        public string ObjectName = "invoices";
+    }
+
+    public class EinvoiceDetails
+    {
+        public string inv_ref_num { get; set; }
+        public string ack_number { get; set; }
+        public string ack_date { get; set; }
+    }
+
+    public class ReferenceInvoice
+    {
+        public string reference_invoice_number { get; set; }
+        public string reference_invoice_date { get; set; }
+    }
+}
