@@ -472,7 +472,7 @@ namespace BOL
                         if (!Validation.zIsNullOrEmpty(objValue))
                         {
                             dtInput.Rows[dtInput.Rows.Count - 1][propInfo.Name] = objValue;
-                            if ((RowName == eVoucherType.Invoice.ToString()) && (propInfo.Name == "type") && (objValue.ToString() == "debit_note"))
+                            if ((RowName == nameof(eVoucherType.Invoice)) && (propInfo.Name == "type") && (objValue.ToString() == "debit_note"))
                             {
                                 dtInput.Rows[dtInput.Rows.Count - 1][CS.VoucherType] = eVoucherType.DebitNote;
                             }

@@ -470,10 +470,10 @@ namespace ZBtoTally.Api.Tally
                     AccontType = "Current Assets";
                 else if (AccType.Contains("othercurrentliability") || AccType.Contains("otherliability"))
                     AccontType = "Current Liabilities";
-                else if (AccType.Contains("expense"))
-                    AccontType = "Direct Expenses";
                 else if (AccType.Contains("otherexpense"))
                     AccontType = "Indirect Expenses";
+                else if (AccType.Contains("expense"))
+                    AccontType = "Direct Expenses";
                 else if (AccType.Contains("fixedasset"))
                     AccontType = "Fixed Assets";
                 else if (AccType.Contains("otherincome"))

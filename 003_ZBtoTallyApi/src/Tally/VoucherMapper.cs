@@ -22,7 +22,7 @@ namespace ZBtoTally.Api.Tally
                         dt.Columns[i].ColumnName = dt.Columns[i].Caption = CS.Date;
                     }
                     else if (((VoucherType == eVoucherType.Payment || VoucherType == eVoucherType.Purchases || VoucherType == eVoucherType.Sales || VoucherType == eVoucherType.CreditNote || VoucherType == eVoucherType.JournalVoucher || VoucherType == eVoucherType.VendorCredit || VoucherType == eVoucherType.Estimate)
-                        && dt.Columns[i].ColumnName == CS.total) || ((VoucherType == eVoucherType.PaymentMade || VoucherType == eVoucherType.CreditNoteRefund || VoucherType == eVoucherType.Expense || VoucherType == eVoucherType.BankTransaction) && dt.Columns[i].ColumnName == CS.amount))
+                        && dt.Columns[i].ColumnName == CS.total) || ((VoucherType == eVoucherType.PaymentMade || VoucherType == eVoucherType.Receipt || VoucherType == eVoucherType.CreditNoteRefund || VoucherType == eVoucherType.Expense || VoucherType == eVoucherType.BankTransaction) && dt.Columns[i].ColumnName == CS.amount))
                     {
                         dt.Columns[i].ColumnName = dt.Columns[i].Caption = CS.Total;
                     }
@@ -66,7 +66,7 @@ namespace ZBtoTally.Api.Tally
                     {
                         dt.Columns[i].ColumnName = CS.ContactName;
                     }
-                    else if (((VoucherType == eVoucherType.Payment || VoucherType == eVoucherType.PaymentMade ||
+                    else if (((VoucherType == eVoucherType.Payment || VoucherType == eVoucherType.PaymentMade || VoucherType == eVoucherType.Receipt ||
                         VoucherType == eVoucherType.Purchases || VoucherType == eVoucherType.Sales || VoucherType == eVoucherType.CreditNote || VoucherType == eVoucherType.VendorCredit
                         || VoucherType == eVoucherType.Estimate)
                       && (dt.Columns[i].ColumnName == CS.customer_name || dt.Columns[i].ColumnName == CS.vendor_name))
