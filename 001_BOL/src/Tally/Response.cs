@@ -8,11 +8,7 @@ namespace BOL.Tally
     {
         public string CREATED { get; set; }
         public string ALTERED { get; set; }
-        public string DELETED { get; set; }
-        public string COMBINED { get; set; }
-        public string IGNORED { get; set; }
         public string ERRORS { get; set; }
-        public string CANCELLED { get; set; }
         public string LINEERROR { get; set; }
 
         [XmlIgnore]
@@ -21,7 +17,7 @@ namespace BOL.Tally
         /// <summary>
         /// Called after each import. Success means no error and something created or altered.
         /// On an error LINEERROR becomes "ERRORS | " + Tally's text (e.g. "ERRORS | Ledger 'X' does
-        /// not exist!"); otherwise it names what happened ("CREATED", "ALTERED", ...). LINEERROR
+        /// not exist!"); otherwise it names what happened ("CREATED", "ALTERED"). LINEERROR
         /// is never left null.
         /// </summary>
         public void SetMessage()
@@ -35,14 +31,6 @@ namespace BOL.Tally
                 LINEERROR = CS.CREATED;
             else if (IsCount(ALTERED))
                 LINEERROR = CS.ALTERED;
-            else if (IsCount(DELETED))
-                LINEERROR = CS.DELETED;
-            else if (IsCount(COMBINED))
-                LINEERROR = CS.COMBINED;
-            else if (IsCount(IGNORED))
-                LINEERROR = CS.IGNORED;
-            else if (IsCount(CANCELLED))
-                LINEERROR = CS.CANCELLED;
             else
                 LINEERROR = LINEERROR ?? "";
         }
