@@ -6,6 +6,7 @@ using System.IO;
 using System.Linq;
 using System.Net;
 using System.Reflection;
+using System.Text.RegularExpressions;
 using System.Web;
 using System.Web.UI;
 using System.Web.UI.WebControls;
@@ -566,12 +567,12 @@ namespace BOL
         public static void addClass(System.Web.UI.HtmlControls.HtmlControl Control, string ClassName)
         {
             string AllClass = GetCustomAttributeValue(Control, "class");
-            if (!AllClass.ToLower().Contains(ClassName.ToLower()))
+            if (!AllClass.ToLower().Split(' ').Contains(ClassName.ToLower()))
                 Control.Attributes.Add("class", AllClass + " " + ClassName);
         }
         public static void removeClass(System.Web.UI.HtmlControls.HtmlControl Control, string ClassName)
         {
-            Control.Attributes.Add("class", GetCustomAttributeValue(Control, "class").Replace(ClassName, string.Empty));
+            Control.Attributes.Add("class", Regex.Replace(GetCustomAttributeValue(Control, "class"), Regex.Escape(ClassName), string.Empty, RegexOptions.IgnoreCase));
             if (GetCustomAttributeValue(Control, "class").ToLower().Contains(ClassName.ToLower())) removeClass(Control, ClassName);
         }
         public static string GetCustomAttributeValue(System.Web.UI.HtmlControls.HtmlControl Control, string AttributeName)
@@ -657,7 +658,7 @@ namespace BOL
                 if (res > 0)
                 {
                     Safinger = numb.Substring(0, res);//For Getting Main Value in Number
-                    Decimals = numb.Substring(res + 1);//For Getting Decimal Value
+                    Decimals = numb.Substring(res + 1).PadRight(2, '0');//For Getting Decimal Value
 
                     if (Convert.ToInt32(Decimals) > 0)
                     {
@@ -696,7 +697,7 @@ namespace BOL
                 if (res > 0)
                 {
                     Safinger = numb.Substring(0, res);//For Getting Main Value in Number
-                    Decimals = numb.Substring(res + 1);//For Getting Decimal Value
+                    Decimals = numb.Substring(res + 1).PadRight(2, '0');//For Getting Decimal Value
 
                     if (Convert.ToInt32(Decimals) > 0)
                     {
