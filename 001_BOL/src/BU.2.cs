@@ -175,7 +175,7 @@ namespace BOL
         public static string GetFileURI(string ImagePath)
         {
             string path = GetRootURI();
-            return path + ImagePath.Replace("//", "##").Replace("..", "").Replace("~", "").Replace("//", "/");
+            return path + ImagePath.Replace("//", "##").Replace("..", "").Replace("~", "").Replace("//", "/").Replace("##", "//");
         }
 
         public static string GetFileURI(bool FullPath, ePhotoSize PhotoSize, eFolder Folder, string Id, string Extention)
@@ -200,7 +200,7 @@ namespace BOL
 
         public static string GetFilePath(bool FullPath, ePhotoSize PhotoSize, eFolder Folder, string Id, bool IsGetDefaultPhoto)
         {
-            return GetFilePath(true, PhotoSize, Folder, Id, ".jpg", IsGetDefaultPhoto);
+            return GetFilePath(FullPath, PhotoSize, Folder, Id, ".jpg", IsGetDefaultPhoto);
         }
 
         public static string GetFilePath(bool FullPath, ePhotoSize PhotoSize, eFolder Folder, string Id, string Extention, bool IsGetDefaultPhoto)
@@ -309,6 +309,7 @@ namespace BOL
                 return false;
 
             System.Drawing.Image original = null;
+            bool AllSaved = true;
             try
             {
                 original = System.Drawing.Image.FromFile(destDirectory);            //Read the Orignal Image from Upload/Original folder
@@ -346,6 +347,7 @@ namespace BOL
                         }
                         catch
                         {
+                            AllSaved = false;
                 }
                         finally
                         {
@@ -367,7 +369,7 @@ namespace BOL
                 }
             }
 
-            return true;
+            return AllSaved;
         }
 
         private static System.Drawing.Image resizeImage(System.Drawing.Image imgToResize, int Width, int Height)
