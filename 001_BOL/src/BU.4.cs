@@ -102,6 +102,10 @@ namespace BOL
                     ErrorMsg = "Following Error Occured: \r\n" + ex.Message;
                     return false;
                 }
+                finally
+                {
+                    mail.Dispose();
+                }
 
                 return true;
             }
@@ -365,7 +369,7 @@ namespace BOL
                         if (hh.StartsWith("\""))
                             hh = hh.Substring(1, hh.Length - 1);
 
-                        sb.Append(hh);
+                        sb.AppendFormat(hh);
                         if (intCol != dt.Columns.Count - 1)
                         {
                             sb.Append(GetDescription(Saperator));
@@ -510,7 +514,7 @@ namespace BOL
             catch (Exception e)
             {
                 string ErrorMsg = e.Message;
-                if (Path.GetExtension(strFilePath) == ".xlsx")
+                if (Path.GetExtension(strFilePath).ToLower() == ".xlsx")
                 {
                     error = "Selected File is not Valid EXCEL File. \nSave It as Excel 2003 Format(.xls)" + "\nError : " + ErrorMsg;
                     return false;
@@ -604,7 +608,7 @@ namespace BOL
                 }
                 else
                 {
-                    if (Path.GetExtension(strFilePath) == ".csv")
+                    if (Path.GetExtension(strFilePath).ToLower() == ".csv")
                         return OpenCSV(strFilePath, ref dt, ref error);
                     else
                         return OpenTSV(strFilePath, ref dt, ref error);
@@ -826,7 +830,10 @@ namespace BOL
                 DateTime? objDate = GetDate(strDate);
                 DateTime date = objDate.Value;
                 string[] Sp = strDate.Split(new char[] { '-', '/', ' ', ':' });
-                string FullDateString = date.ToShortDateString() + " " + Sp[3] + ":" + Sp[4] + ":00 " + Sp[5];
+                string Seconds = "00", Meridiem = Sp[5];
+                if (Sp.Length > 6) { Seconds = Sp[5]; Meridiem = Sp[6]; }
+                else if (Sp[5].All(char.IsDigit)) { Seconds = Sp[5]; Meridiem = ""; }
+                string FullDateString = date.ToShortDateString() + " " + Sp[3] + ":" + Sp[4] + ":" + Seconds + " " + Meridiem;
                 DateTime finalDate = DateTime.Parse(FullDateString);
 
                 return finalDate;
