@@ -149,15 +149,15 @@ namespace BOL
             if(!Validation.zIsNullOrEmpty(OrgAddress) && !Validation.zIsNullOrEmpty(OrgCity))
                 OrgAddress += ", " + OrgCity;
             if(!Validation.zIsNullOrEmpty(OrgAddress) && !Validation.zIsNullOrEmpty(OrgZip))
-                OrgAddress += ", " + (Validation.zIsNullOrEmpty(OrgCity) ? "" : " | ") + OrgZip;
+                OrgAddress += (Validation.zIsNullOrEmpty(OrgCity) ? ", " : " | ") + OrgZip;
             if(!Validation.zIsNullOrEmpty(OrgAddress) && !Validation.zIsNullOrEmpty(OrgState))
                 OrgAddress += ", " + OrgState;
             if(!Validation.zIsNullOrEmpty(OrgAddress) && !Validation.zIsNullOrEmpty(OrgCountry))
                 OrgAddress += ", " + OrgCountry;
 
             dt.Columns.Add("OrganizationName", typeof(string), "'" + org.name.Replace("'", "") + "'");
-            dt.Columns.Add("OrganizationMobile", typeof(string), "'" + org.phone + "'");
-            dt.Columns.Add("OrganizationEmail", typeof(string), "'" + org.email + "'");
+            dt.Columns.Add("OrganizationMobile", typeof(string), "'" + (org.phone ?? "").Replace("'", "''") + "'");
+            dt.Columns.Add("OrganizationEmail", typeof(string), "'" + (org.email ?? "").Replace("'", "''") + "'");
             dt.Columns.Add("OrganizationAddress", typeof(string), "'" + OrgAddress.Replace("'", "") + "'");
             dt.Columns.Add("PrintDate", typeof(string), "'" + IndianDateTime.Today.ToString(CS.ddMMyyyy) + "'");
             dt.Columns.Add("PrintTime", typeof(string), "'" + IndianDateTime.Now.ToString(CS.hhmmtt) + "'");
@@ -171,7 +171,7 @@ namespace BOL
             }
             catch
             { }
-            dt.Columns.Add("ReportTitle", typeof(string), "'" + ReportTitle + "'");
+            dt.Columns.Add("ReportTitle", typeof(string), "'" + (ReportTitle ?? "").Replace("'", "''") + "'");
             dt.Columns.Add("DispatchEmail");
             dt.Rows.Add(dt.NewRow());
 
