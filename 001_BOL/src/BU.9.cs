@@ -150,7 +150,7 @@ namespace BOL
                         #region##Checking Previous Mail Testing Or Print##
                         if (!Validation.zIsNullOrEmpty(objContact.email))
                         {
-                            MailMessage = string.Empty;
+                            string SendMessage = string.Empty;
                             string ImagePath = "";
                             FileAttachment objFileAttachmentSearch = new FileAttachment();
                             objFileAttachmentSearch.ComponentId = objRFQ.RFQId;
@@ -166,7 +166,9 @@ namespace BOL
                                     ImagePath += physicalImagePath + "#";
                                 }
                             }
-                            SendMail(objContact.email, Subject, MailDetail, ImagePath, true, ref MailMessage, OrganizationId, eMailBoxFor.RFQ, "");
+                            SendMail(objContact.email, Subject, MailDetail, ImagePath, true, ref SendMessage, OrganizationId, eMailBoxFor.RFQ, "");
+                            if (!Validation.zIsNullOrEmpty(SendMessage))
+                                MailMessage = (Validation.zIsNullOrEmpty(MailMessage) ? "" : MailMessage + ", ") + SendMessage;
                         }
                         #endregion##Checking Previous Mail Testing Or Print##
                     }
