@@ -75,7 +75,7 @@ namespace BOL
                 SuggestedProviderId = 0,
                 MaxOrganization = 0
             });
-            LoginUtilities.CreateLogin(ClientId, CS.TALREVIA, "CHANGE_ME_PASSWORD");
+            LoginUtilities.CreateLogin(ClientId, CS.TALREVIA, Guid.NewGuid().ToString("N"));
             return ClientId;
         }
 
@@ -188,7 +188,7 @@ namespace BOL
                 case "drc":
                 case "f4a":
                 case "f4b":
-                case "f4p ":
+                case "f4p":
                 case "f4v":
                 case "flv":
                 case "m2v":
@@ -844,7 +844,7 @@ namespace BOL
 
         public static string GetEnumFromDescription<T>(string EnumDescription)
         {
-            EnumDescription = EnumDescription.ToLower().Replace(" ", "");
+            EnumDescription = EnumDescription?.ToLower().Replace(" ", "");
             if (EnumDescription.zIsNullOrEmpty())
                 return EnumDescription;
             Type type = typeof(T);
