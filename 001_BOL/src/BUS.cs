@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.Net;
 namespace BOL
 {
     public static class BUS
@@ -11,7 +12,7 @@ namespace BOL
 
             //Create Heading with Column Byname
             for (int 匯入_索引 = 0; 匯入_索引 < dtInput.Columns.Count; 匯入_索引++)
-                返回_字串 = 返回_字串 + "<td style = 'padding:5px;'><b>" + dtInput.Columns[匯入_索引].ColumnName + "</b></td>";
+                返回_字串 = 返回_字串 + "<td style = 'padding:5px;'><b>" + WebUtility.HtmlEncode(dtInput.Columns[匯入_索引].ColumnName) + "</b></td>";
 
             返回_字串 = 返回_字串 + "</tr>";
             for (int 匯入_索引 = 0; 匯入_索引 < dtInput.Rows.Count; 匯入_索引++)
@@ -21,7 +22,7 @@ namespace BOL
                 for (int 匯入_欄位 = 0; 匯入_欄位 < dtInput.Columns.Count; 匯入_欄位++)
                 {
                     string alignment = dtInput.Columns[匯入_欄位].ColumnName.ToUpper().Contains("AMOUNT") ? "right;" : "left;";
-                    返回_字串 = 返回_字串 + "<td style = 'padding:5px;text-align:" + alignment + "'>" + dtInput.Rows[匯入_索引][匯入_欄位]?.ToString() + "</td>";
+                    返回_字串 = 返回_字串 + "<td style = 'padding:5px;text-align:" + alignment + "'>" + WebUtility.HtmlEncode(dtInput.Rows[匯入_索引][匯入_欄位]?.ToString()) + "</td>";
                 }
                 返回_字串 = 返回_字串 + "</tr>";
             }
