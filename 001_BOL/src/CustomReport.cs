@@ -17,9 +17,12 @@ namespace BOL
         static string ReportHeader = "";
         static DataTable dtGridHelper;
         static string HideHeaderCaption = "hide";
+        static readonly object ReportLock = new object();
         static int? ReportFontSize = BU.GetNameValue(eNameValue.ReportFontSize, BU.GetClientId(), "").zToInt();
         public static string SetReport(DataTable dtGridHelperIn, DataTable dtSource, ePage Report, int ReportTemplateId, string PageHeader, bool IsLoadDefaultReport, string OrgId)
         {
+            lock (ReportLock)
+            {
             lstGroupColumn.Clear();
             string DiaPath = BU.GetSystemReportPath(false);
             string AppPath = BU.GetSystemReportPath(true);
@@ -146,6 +149,7 @@ namespace BOL
             ReportText = ReportText.Replace("##ReportHeader##", CS.nbsp + ReportHeader);
             ReportText = ReportText.Replace("##ReportTable##", ReportTable);
             return ReportText;
+            }
         }
 
         public static string SetTagFont(string StartTag)
@@ -179,7 +183,7 @@ namespace BOL
                 {
                     try
                     {
-                        DataRow[] dr = dtDetail.Select(dtSortColumn.Rows[j][CS.ColumnName].ToString() + " Like '%" + dtSortColumn.Rows[j][CS.Filter].ToString().Replace("'", "''") + "%'");
+                        DataRow[] dr = dtDetail.Select("Convert(" + dtSortColumn.Rows[j][CS.ColumnName].ToString() + ", 'System.String') Like '%" + dtSortColumn.Rows[j][CS.Filter].ToString().Replace("'", "''") + "%'");
                         if (dr.Length > 0)
                             dtDetail = dr.CopyToDataTable();
                         else
@@ -345,11 +349,11 @@ namespace BOL
 
                 if (dr.Length > 0)
                 {
-                    stl = " Class='text" + ((eAlignment)Convert.ToInt32(dr[0][CS.eAlignment])).ToString().ToLower();
+                    stl += " Class='text" + ((eAlignment)Convert.ToInt32(dr[0][CS.eAlignment])).ToString().ToLower();
                     if (!IsShowGroupColumn(dr))
                         stl += " " + CS.hide;
+                    stl += "'";
                 }
-                stl += "'";
                 strHeaderColumn += "<th " + stl + ">";
                 if (col.ColumnName.ToLower().EndsWith(HideHeaderCaption))
                     strHeaderColumn += col.ColumnName.Substring(0, col.ColumnName.Length - (HideHeaderCaption.Length)).Replace("__", "<br/>").Replace("_", " ");
@@ -410,7 +414,7 @@ namespace BOL
                         bool IsHideHeader = strColumnName.ToLower().EndsWith(HideHeaderCaption);
                         string strTDStyle = "style= 'color:" + drGridHelper[0][CS.FontColor].ToString() + "; ";
                         strTDStyle += " background-color : " + drGridHelper[0][CS.BackColor].ToString() + "; ";
-                        if (drGridHelper[0][CS.FontSize] != null)
+                        if (drGridHelper[0][CS.FontSize] != DBNull.Value)
                             strTDStyle += " font-size:" + drGridHelper[0][CS.FontSize].ToString() + "px !important;";
                         string strTDWidth = strTDStyle;
                         if (drGridHelper[0][CS.TitleWidth].ToString().zToDecimal() == 0)
@@ -490,7 +494,7 @@ namespace BOL
                     strProperty += " style= 'color:" + drGridHepler[0][CS.FontColor].ToString() + ";";
                     strProperty += " background-color : " + drGridHepler[0][CS.BackColor].ToString() + "; ";
 
-                    if (drGridHepler[0][CS.FontSize] != null)
+                    if (drGridHepler[0][CS.FontSize] != DBNull.Value)
                         strProperty += " font-size:" + drGridHepler[0][CS.FontSize].ToString() + "px !important;";
 
                     if (drGridHepler.Length > 0 && Convert.ToInt32(drGridHepler[0][CS.ColumnWidth]) > 0)
@@ -521,7 +525,7 @@ namespace BOL
                         if (SumOperation != eSummaryOperation.None && IsShowGroupColumn(drGridHepler))
                         {
                             string strStyle = "";
-                            if (drGridHepler[0][CS.FontSize] != null)
+                            if (drGridHepler[0][CS.FontSize] != DBNull.Value)
                                 strStyle += " style= 'font-size:" + drGridHepler[0][CS.FontSize].ToString() + "px !important;'";
 
                             string Alignment = "";
@@ -541,7 +545,8 @@ namespace BOL
                                     decSum = Convert.ToDecimal(dtGroupDetail.Compute(SumOperation.ToString() + "(" + colName + "smy)", colName + "smy Is Not Null"));
                                 }
                                 catch { }
-                                dtGroupDetail.Columns.Remove(colName + "smy");
+                                if (dtGroupDetail.Columns.Contains(colName + "smy"))
+                                    dtGroupDetail.Columns.Remove(colName + "smy");
                             }
 
                             EnterIntoSummary = true;
