@@ -614,8 +614,9 @@ FROM QCDocumentNo
 WHERE 
 	(@OrganizationId	IS NULL OR QCDocumentNo.OrganizationId = @OrganizationId)
 AND	(@eModule			IS NULL OR QCDocumentNo.eModule	= @eModule)
-AND (CONVERT(int, QCDocumentNo.Number) = (SELECT MAX(CONVERT(int, QCDocumentNo.Number)) from QCDocumentNo))
-AND isnull(@MaxPrefix,'') = '' OR QCDocumentNo.Prefix=@MaxPrefix
+AND (CONVERT(int, QCDocumentNo.Number) = (SELECT MAX(CONVERT(int, QD.Number)) from QCDocumentNo QD
+        WHERE (@OrganizationId IS NULL OR QD.OrganizationId = @OrganizationId) AND (@eModule IS NULL OR QD.eModule = @eModule)))
+AND (isnull(@MaxPrefix,'') = '' OR QCDocumentNo.Prefix=@MaxPrefix)
 
 ORDER BY QCDocumentNo.Number DESC
 ";
