@@ -61,6 +61,8 @@ FROM #SM
 WHERE 
     (@FromRow Is NULL OR RowIndex >= @FromRow)
 AND (@ToRow   Is NULL OR RowIndex <= @ToRow)
+
+ORDER BY RowIndex
 ";} }
 
 }
