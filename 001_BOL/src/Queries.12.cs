@@ -477,7 +477,7 @@ ORDER BY ZohoRFQ.eStatus, ZohoRFQ.RFQId DESC
 SELECT 
 	#SM.*,
 
-    CASE WHEN #SM.TotalItem <= #SM.TotalAcceptedVendor THEN 6
+    CASE WHEN #SM.TotalItem > 0 AND #SM.TotalItem <= #SM.TotalAcceptedVendor THEN 6
 	     WHEN #SM.TotalAcceptedVendor > 0 THEN 5 
 		 WHEN (#SM.TotalVendor > 0 AND #SM.TotalRefusedVendor = #SM.TotalVendor) THEN 7
 	     WHEN (#SM.TotalVendor > 0 AND #SM.TotalRateedVendor = #SM.TotalVendor) THEN 4
