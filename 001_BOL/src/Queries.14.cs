@@ -150,7 +150,7 @@ From ZohoLoadingSlip
 
 Where 
 	(@Date             IS NULL OR ZohoLoadingSlip.Date = @Date)
-AND	(@OrganizationId   IS NULL OR ZohoOrganization.OrganizationId = @OrganizationId)
+AND	(@OrganizationId   IS NULL OR ZohoLoadingSlip.OrganizationId = @OrganizationId)
 AND (@eStatus 	 IS NULL OR ZohoLoadingSlip.eStatus = @eStatus)
 AND (@eStatusNot IS NULL OR ZohoLoadingSlip.eStatus <> @eStatusNot)
 ";
