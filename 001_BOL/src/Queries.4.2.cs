@@ -81,6 +81,11 @@ Group By
     Client.ClientId,
     Client.ClientName
 
+DELETE FROM #SM WHERE NOT (@IsPendingReturn IS NULL OR (@IsPendingReturn = 1 AND (#SM.TotalQuantity - #SM.TotalReturnQuantity) > 0))
+
+;WITH RN AS (SELECT RowIndex, ROW_NUMBER() OVER (ORDER BY InwardNo) as NewRowIndex FROM #SM)
+UPDATE RN SET RowIndex = NewRowIndex
+
 SELECT 
 	#SM.*,
 	(#SM.TotalPiece - #SM.TotalReturnPiece) as TotalPendignPiece,
