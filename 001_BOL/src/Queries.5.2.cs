@@ -36,7 +36,7 @@ IsNull((SELECT SUM(IssueReturnItem.Quantity) FROM IssueReturnItem LEFT JOIN Issu
 IsNull((SELECT SUM(IssueReturnItem.RecQuantity) FROM IssueReturnItem LEFT JOIN IssueReturn ON IssueReturn.IssueReturnId = IssueReturnItem.IssueReturnId WHERE IssueReturn.IssueId = Issue.IssueId), 0) as TotalReturnRecQuantity,
 IsNull((SELECT SUM(IssueReturnItem.Short) FROM IssueReturnItem LEFT JOIN IssueReturn ON IssueReturn.IssueReturnId = IssueReturnItem.IssueReturnId WHERE IssueReturn.IssueId = Issue.IssueId), 0) as TotalReturnShort,
 
-reverse(stuff(reverse((SELECT 'SA-' + CONVERT(VARCHAR,IssueReturn.IssueReturnId) + 'EAT BB' + CONVERT(VARCHAR, IssueReturn.IssueReturnNo) + '-' + CONVERT(VARCHAR, IssueReturn.IssueReturnDate, 103) + ', Lot: ' + IssueReturn.MillLotNo + ', Challan: ' + IssueReturn.ChallanNo + ', Bill: ' + IssueReturn.BillNo + 'BBO NL' +
+reverse(stuff(reverse((SELECT 'SA-' + CONVERT(VARCHAR,IssueReturn.IssueReturnId) + 'EAT BB' + CONVERT(VARCHAR, IssueReturn.IssueReturnNo) + '-' + CONVERT(VARCHAR, IssueReturn.IssueReturnDate, 103) + ', Lot: ' + IsNull(IssueReturn.MillLotNo, '') + ', Challan: ' + IsNull(IssueReturn.ChallanNo, '') + ', Bill: ' + IsNull(IssueReturn.BillNo, '') + 'BBO NL' +
 	(reverse(stuff(reverse((SELECT IssueZohoItem.ItemName + '-' + ZohoItem.ItemName + 'NL('+ CONVERT(VARCHAR, IssueReturnItem.Piece) + 'Pcs.  ' + CONVERT(VARCHAR, IssueReturnItem.Quantity) + 'Qty, RQ: ' + CONVERT(VARCHAR, IssueReturnItem.RecQuantity)+ ', Short: ' + CONVERT(VARCHAR, IssueReturnItem.Short) + ') NL' 
 		FROM IssueReturnItem 
 			LEFT JOIN ZohoItem ON ZohoItem.ItemId = IssueReturnItem.ItemId
