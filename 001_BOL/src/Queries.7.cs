@@ -74,10 +74,12 @@ Where	(@NotificationId	    IS NULL OR Notification.NotificationId  = @Notificati
 										FROM Notification N 
 										WHERE (@ClientId IS NULL OR N.ClientId	= Client.ClientId)
                                         AND	  (N.eReadStatus = 2 OR N.eReadStatus = 3)) = 0
-										THEN (SELECT MAX(N.NotificationId) 
+										THEN (SELECT MIN(T.NotificationId)
+                                              FROM (SELECT TOP 5 N.NotificationId
                                                   FROM Notification N
                                                   WHERE (@ClientId IS NULL OR N.ClientId = Client.ClientId)
-		                                          ) - 4
+                                                  ORDER BY N.NotificationId DESC) T
+		                                          )
 										Else (SELECT MIN(N.NotificationId)
 											FROM Notification N
 											WHERE (@ClientId IS NULL OR N.ClientId	= Client.ClientId)
@@ -177,10 +179,12 @@ Where	(@NotificationId	    IS NULL OR Notification.NotificationId  = @Notificati
 										FROM Notification N 
 										WHERE (@ClientId IS NULL OR N.ClientId	= Client.ClientId)
                                         AND	  (N.eReadStatus = 2 OR N.eReadStatus = 3)) = 0
-										THEN (SELECT MAX(N.NotificationId) 
+										THEN (SELECT MIN(T.NotificationId)
+                                              FROM (SELECT TOP 5 N.NotificationId
                                                   FROM Notification N
                                                   WHERE (@ClientId IS NULL OR N.ClientId = Client.ClientId)
-		                                          ) - 4
+                                                  ORDER BY N.NotificationId DESC) T
+		                                          )
 										Else (SELECT MIN(N.NotificationId)
 											FROM Notification N
 											WHERE (@ClientId IS NULL OR N.ClientId	= Client.ClientId)
