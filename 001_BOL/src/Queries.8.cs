@@ -245,7 +245,7 @@ namespace BOL
             strqry = strqry + "\nWHERE (@FromRow Is NULL OR RowIndex >= @FromRow)";
             strqry = strqry + "\n\tAND (@ToRow Is NULL OR RowIndex <= @ToRow)";
             strqry = strqry + "\n";
-            strqry = strqry + "\n--ORDER BY SMSFiles.eStatus, Client.ClientName, SMSFiles.UploadTime DESC";
+            strqry = strqry + "\nORDER BY #SM.eStatus, #SM.ClientName, #SM.UploadTime DESC";
             strqry = strqry + "\n";
             
             return strqry;
@@ -489,7 +489,7 @@ namespace BOL
             strqry = strqry + "\n    (@FromRow   IS NULL OR RowIndex >= @FromRow)";
             strqry = strqry + "\nAND (@ToRow     IS NULL OR RowIndex <= @ToRow)";
             strqry = strqry + "\n";
-            strqry = strqry + "\n--ORDER BY SMSLog.SMSSendTime DESC";
+            strqry = strqry + "\nORDER BY #SM.SMSSendTime DESC";
             strqry = strqry + "\n";
             
             return strqry;
