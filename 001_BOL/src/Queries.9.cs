@@ -26,7 +26,7 @@ SELECT
 	SMSLog.InsertDate,
 	SMSLog.SMSSendTime,
 	SMSLog.SMSDeduction,
-    Client.ClientName + '<br/>' + SMSDeliveryResponse.DeliveryResponseName Client_Response
+    Client.ClientName + '<br/>' + ISNULL(SMSDeliveryResponse.DeliveryResponseName, '') Client_Response
 INTO #SM
 From SMSLog
 	INNER JOIN Client ON Client.ClientId = SMSLog.ClientId
@@ -179,7 +179,6 @@ SELECT
 	(Select Count(1) From #dtSMSLogId where SMSLogId % 4 = 1) Modulo1,
 	(Select Count(1) From #dtSMSLogId where SMSLogId % 4 = 2) Modulo2,
 	(Select Count(1) From #dtSMSLogId where SMSLogId % 4 = 3) Modulo3
-From #dtSMSLogId
 ";
         }
         public static string qry_SMSMember()
