@@ -117,7 +117,7 @@ SELECT
     SS.AssignSMS,
     SMSValidityDays = DATEDIFF(DAY, SS.StartDate, SS.EndDate) + 1,
     SMSRemDays = DATEDIFF(DAY, GETDATE(), SS.EndDate) + 1,
-    ((DATEDIFF(DAY, GETDATE(), SS.EndDate) - 1) * 100) / (DATEDIFF(DAY, SS.StartDate, SS.EndDate) + 1) SMSRemDaysPerc,
+    ((DATEDIFF(DAY, GETDATE(), SS.EndDate) + 1) * 100) / (DATEDIFF(DAY, SS.StartDate, SS.EndDate) + 1) SMSRemDaysPerc,
     (SS.MaxSMS - SS.UsedSMS) BalSMS,
     ((SS.MaxSMS - SS.UsedSMS) * 100) / (SS.MaxSMS+1) BalPerc,
     FromTime = MIN(TS.ToTime),
