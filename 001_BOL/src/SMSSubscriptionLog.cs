@@ -17,7 +17,7 @@ namespace BOL
         public DateTime? LogDate { get; set; }
         [ModelPropertyAttribute("AssignSMS", "insert-select-delete-update")]
         public Int32? AssignSMS { get; set; }
-        [ModelPropertyAttribute("Remark", "insert-update")]
+        [ModelPropertyAttribute("Remark", "insert-select-update")]
         public String Remark { get; set; }
         [ModelPropertyAttribute("eOperation", "insert-select-delete-update")]
         public Int32? eOperation { get; set; }
