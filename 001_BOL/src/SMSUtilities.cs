@@ -135,7 +135,7 @@ namespace BOL
                 new Thread(start).Start();
                 if (!IsOnlySetAutoSMSCount)
                     SetAutoWish();
-                if (IsOnlySetAutoSMSCount || IsSendingPendingAutoSMSOdd || IsSendingPendingAutoSMSEven)
+                if (!IsOnlySetAutoSMSCount || IsSendingPendingAutoSMSOdd || IsSendingPendingAutoSMSEven)
                     AutoPendingSMS = DX.SelectCount(new SMSAutoLog() { eSMSStatus = (Int32)eSMSStatus.Pending });
                 else
                     AutoPendingSMS = 0;
@@ -271,6 +271,9 @@ namespace BOL
                 catch (Exception ex)
                 {
                     FileWriteW.Error("SendSMSSchedule", true, true, "", ex.Message, ex.Source, ex.StackTrace);
+                    if (objSMSLog.eSMSResponse == (Int32)eSMSResponse.Pending)
+                        DX.ExeQuery(new Query() { SMSSubscriptionId = CurrentSMSSubscriptionId, SMSDeduction = -1 * SMSDeduction }, eSP.qry_Custom_Update_SMSSubscription_Balance);
+                    return "WEB-SERVER ERROR. (" + ex.Message + ")";
                 }
 
                 if (!IsSendingPendingSMS0 || !IsSendingPendingSMS1 || !IsSendingPendingSMS2 || !IsSendingPendingSMS3)
@@ -350,6 +353,7 @@ namespace BOL
             if (lstThreadStack.Contains(Modulo))
                 return;
             lstThreadStack.Add(Modulo);
+            bool IsProgressed = false;
             switch (Modulo)
             {
                 case 0:
@@ -374,11 +378,12 @@ namespace BOL
                     {
                         break;
                     }
-                    if (!lstSMSLogId.Contains(item.SMSLogId.Value))
+                    if (TryAddSMSLogId(item.SMSLogId.Value))
                     {
-                        lstSMSLogId.Add(item.SMSLogId.Value);
                         SendPendingSMSSingle(item);
-                        lstSMSLogId.Remove(item.SMSLogId.Value);
+                        if (item.eSMSStatus != (Int32)eSMSStatus.Pending)
+                            IsProgressed = true;
+                        RemoveSMSLogId(item.SMSLogId.Value);
                     }
                 }
             }
@@ -402,9 +407,25 @@ namespace BOL
                     IsSendingPendingSMS3 = false;
                     break;
             }
-            SendSMSIfPending();
+            if (IsProgressed)
+                SendSMSIfPending();
             if (!IsSendingPendingSMS0 && !IsSendingPendingSMS1 && !IsSendingPendingSMS2 && !IsSendingPendingSMS3 && !IsFourceStop)
                 RefundPromoSMS(null);
+        }
+        private static bool TryAddSMSLogId(Int32 SMSLogId)
+        {
+            lock (lstSMSLogId)
+            {
+                if (lstSMSLogId.Contains(SMSLogId))
+                    return false;
+                lstSMSLogId.Add(SMSLogId);
+                return true;
+            }
+        }
+        private static void RemoveSMSLogId(Int32 SMSLogId)
+        {
+            lock (lstSMSLogId)
+                lstSMSLogId.Remove(SMSLogId);
         }
         private static void SendSMSIfPendingOld()
         {
@@ -1033,7 +1054,7 @@ namespace BOL
 
                 if (ScheduleTime.HasValue)
                     if (ScheduleTime.Value > IndianDateTime.Now.AddMinutes(5))
-                        Address += "&scheduled=" + ScheduleTime.Value.ToString("yyyyMMddhhmm");
+                        Address += "&scheduled=" + ScheduleTime.Value.ToString("yyyyMMddHHmm");
 
                 Response = BU.APICall(Address, "GET", 600000);
                 IsNothingReceived = false;
@@ -1261,8 +1282,9 @@ namespace BOL
                     }
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                FileWriteW.Error("GetWAFiles", true, true, "", ex.Message, ex.Source, ex.StackTrace);
             }
             return lst;
         }
@@ -1511,7 +1533,8 @@ namespace BOL
             bool blCheckDLR = false;
             try
             {
-                while (IsSendingPendingAutoSMSEven)
+                int count = 0;
+                while (IsSendingPendingAutoSMSEven && count < 3)
                 {
                     List<SMSAutoLog> lstSMSLog = DX.SelectList<SMSAutoLog>(new SMSAutoLog() { eSMSStatus = (Int32)eSMSStatus.Pending });
                     if (lstSMSLog.Count == 0)
@@ -1529,6 +1552,7 @@ namespace BOL
                             lstSMSAutoLogId.Remove(item.SMSAutoLogId.Value);
                         }
                     }
+                    count++;
                 }
             }
             catch (Exception ex)
