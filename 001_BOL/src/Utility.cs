@@ -8,6 +8,7 @@
 using System;
 using System.Collections.Generic;
 using System.Collections;
+using System.Collections.Concurrent;
 using System.Text;
 using System.Runtime.Serialization.Json;
 using System.IO;
@@ -224,6 +225,8 @@ namespace BOL
     {
         #region Common XML Comparison
 
+        private static readonly ConcurrentDictionary<Type, XmlSerializer> xmlSerializerCache = new ConcurrentDictionary<Type, XmlSerializer>();
+
         /// <summary>
         /// Serialize C# Object to xml string
         /// </summary>
@@ -264,19 +267,19 @@ namespace BOL
             T objXML = Activator.CreateInstance<T>();
             try
             {
-                // Strips numeric character references. The greedy .* runs to the last semicolon on
-                // the line, so "&#1;abc&#2;" loses the text between the two references as well.
-                strXML = Regex.Replace(strXML, "&#.*;", "", RegexOptions.Compiled);
+                // Strips numeric character references. Each match stops at the first semicolon, so
+                // "&#1;abc&#2;" keeps the text between the two references.
+                strXML = Regex.Replace(strXML, "&#.*?;", "", RegexOptions.Compiled);
                 // Removes empty self-closing elements such as <NAME TYPE="String"/>. It only
                 // matches when the text before "/>" contains none of the characters ( ) < > or a
                 // dot.
                 strXML = Regex.Replace(strXML, "<[a-zA-Z].[^(><.)]+/>", "", RegexOptions.Compiled);
-                strXML = Regex.Replace(strXML, "<STATKEY>(.*)<\\/STATKEY>", "", RegexOptions.Compiled);
+                strXML = Regex.Replace(strXML, "<STATKEY>(.*?)<\\/STATKEY>", "", RegexOptions.Compiled);
                 // Declares the UDF prefix on each COLLECTION start tag, so elements named
                 // UDF:something parse instead of failing on an undeclared prefix.
                 strXML = strXML.Replace("<COLLECTION ", "<COLLECTION " + "xmlns:UDF=\"TallyUDF\"" + " ");
 
-                XmlSerializer ser = new XmlSerializer(typeof(T), new XmlRootAttribute());
+                XmlSerializer ser = xmlSerializerCache.GetOrAdd(typeof(T), t => new XmlSerializer(t, new XmlRootAttribute()));
                 StringReader readerstr = new StringReader(strXML);
                 objXML = (T)ser.Deserialize(readerstr);
                 readerstr.Close();
