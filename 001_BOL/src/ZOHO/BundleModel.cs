@@ -36,7 +36,7 @@ namespace BOL.ZOHO
         public string image_name { get; set; }
         public string image_document_id { get; set; }
         public double total { get; set; }
-        public double total_formatted { get; set; }
+        public string total_formatted { get; set; }
         public string warehouse_id { get; set; }
         public string warehouse_name { get; set; }
         public DateTime created_time { get; set; }
