@@ -7,7 +7,7 @@ namespace BOL.ZOHO
     public class PaymentOptions
     {
         public int code { get; set; }
-        public int message { get; set; }
+        public string message { get; set; }
         public List<PaymentGateway> payment_gateways { get; set; }
     }
 }
