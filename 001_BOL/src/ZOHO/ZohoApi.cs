@@ -341,7 +341,7 @@ namespace BOL.ZOHO
             {
                 for (int i = 1; i <= matchCount; i++)
                 {
-                    rawJSON = ReplaceFirst(rawJSON, DuplicateCaption, DuplicateCaption + i.ToString());
+                    rawJSON = ReplaceFirst(rawJSON, "\"" + DuplicateCaption + "\"", "\"" + DuplicateCaption + i.ToString() + "\"");
                 }
             }
         }
@@ -510,7 +510,7 @@ namespace BOL.ZOHO
             {
                 ModuleURL += "?";
                 ModuleURL += "ZOHO_ERROR_FORMAT=json&ZOHO_ACTION=" + HttpUtility.UrlEncode("EXPORT", Encoding.UTF8) + "&ZOHO_OUTPUT_FORMAT=" + HttpUtility.UrlEncode("json") + "&ZOHO_API_VERSION=1.0";
-                if (!Validation.zIsNullOrEmpty(objZPara.criteria)) ModuleURL += "&ZOHO_CRITERIA=" + objZPara.criteria;
+                if (!Validation.zIsNullOrEmpty(objZPara.criteria)) ModuleURL += "&ZOHO_CRITERIA=" + HttpUtility.UrlEncode(objZPara.criteria, Encoding.UTF8);
 
                 response = ZohoHttpClient.post(ModuleURL, getZPera(objZPara, AuthToken, OrganizationId));
             }
@@ -523,7 +523,7 @@ namespace BOL.ZOHO
                     tmp += "\"responseFormat\":\"json\"";
                     if (!Validation.zIsNullOrEmpty(objZPara.criteria)) tmp += ",\"criteria\":\"" + objZPara.criteria.Replace("\"","\\\"") + "\"";
                     tmp += "}";
-                    ModuleURL += HttpUtility.UrlPathEncode(tmp);
+                    ModuleURL += HttpUtility.UrlEncode(tmp, Encoding.UTF8);
                 }
                 response = ZohoHttpClient.get(ModuleURL, getZPera(objZPara, AuthToken, OrganizationId));
             }
@@ -696,7 +696,7 @@ namespace BOL.ZOHO
             {
                 _ModuleURL += "?";
                 _ModuleURL += "ZOHO_ERROR_FORMAT=json&ZOHO_ACTION=" + HttpUtility.UrlEncode("UPDATE", Encoding.UTF8) + "&ZOHO_OUTPUT_FORMAT=" + HttpUtility.UrlEncode("json") + "&ZOHO_API_VERSION=1.0";
-                _ModuleURL += "&ZOHO_CRITERIA=" + ModuleId;
+                _ModuleURL += "&ZOHO_CRITERIA=" + HttpUtility.UrlEncode(ModuleId, Encoding.UTF8);
                 StringBuilder sbContent = new StringBuilder(string.Empty);
                 foreach (var kvp in ZohoHttpClient.getDicParameters(objModule))
                 {
@@ -735,7 +735,7 @@ namespace BOL.ZOHO
             {
                 _ModuleURL += "?";
                 _ModuleURL += "ZOHO_ERROR_FORMAT=json&ZOHO_ACTION=" + HttpUtility.UrlEncode("DELETE", Encoding.UTF8) + "&ZOHO_OUTPUT_FORMAT=" + HttpUtility.UrlEncode("json") + "&ZOHO_API_VERSION=1.0";
-                _ModuleURL += "&ZOHO_CRITERIA=" + ModuleId;
+                _ModuleURL += "&ZOHO_CRITERIA=" + HttpUtility.UrlEncode(ModuleId, Encoding.UTF8);
 
                 HttpResponseMessage response = ZohoHttpClient.post(_ModuleURL, getZPera(new ZPara(), AuthToken, OrganizationId));
                 string _Data = response.Content.ReadAsStringAsync().Result;
@@ -793,7 +793,7 @@ namespace BOL.ZOHO
         public static string ManageTag<T>(CRMTag objCRMTag, string AuthToken, string OrganizationId, eZohoApp ZohoApp)
         {
             string _ModuleURL = GetURL<T>(objCRMTag, OrganizationId, ZohoApp);
-            _ModuleURL = _ModuleURL + "?ids=" + objCRMTag.ids + "&tag_names=" + objCRMTag.tag_names;
+            _ModuleURL = _ModuleURL + "?ids=" + objCRMTag.ids + "&tag_names=" + HttpUtility.UrlEncode(objCRMTag.tag_names, Encoding.UTF8);
             HttpResponseMessage response = ZohoHttpClient.post(_ModuleURL, getZPera(new ZPara(), AuthToken, OrganizationId));
             var _Response = response.Content.ReadAsStringAsync().Result;
             try
