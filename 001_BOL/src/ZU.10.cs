@@ -89,7 +89,7 @@ namespace BOL
             if (lstfile.Count > 0)
             {
                 smsFile.FilesId = lstfile[0].FilesId;
-                DX.UpdateAsync(smsFile);
+                DX.Update(smsFile);
             }
             else
             {
