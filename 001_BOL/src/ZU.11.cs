@@ -85,7 +85,7 @@ namespace BOL
                 }
                 else
                 {
-                    return JsonConvert.SerializeObject(lstGetAnalyticData);
+                    return "[]";
                 }
             }
         }
