@@ -139,7 +139,7 @@ namespace BOL
                 string PropName = item.Name;
                 object PropValue = item.GetValue(objInput, null);
 
-                if (item.PropertyType.FullName.ToLower().Contains("bol.zoho."))
+                if (PropValue != null && item.PropertyType.FullName.ToLower().Contains("bol.zoho."))
                     ObjToDictionary(PropValue, ref ColumnValues, Prefix + PropName + "_");
                 else
                 {
@@ -346,7 +346,8 @@ namespace BOL
 
             // The output FileStream is handed to PdfCopy. The merged file is only complete after
             // both sourceDocument and pdfCopyProvider are closed below.
-            pdfCopyProvider = new iTextSharp.text.pdf.PdfCopy(sourceDocument, new System.IO.FileStream(destFileNameWithPath, System.IO.FileMode.Create));
+            System.IO.FileStream outStream = new System.IO.FileStream(destFileNameWithPath, System.IO.FileMode.Create);
+            pdfCopyProvider = new iTextSharp.text.pdf.PdfCopy(sourceDocument, outStream);
 
             //output file Open  
             sourceDocument.Open();
@@ -357,10 +358,10 @@ namespace BOL
                 {
                     string PdfFilesPath = HttpContext.Current.Server.MapPath(lstPdfFilesPath[f]);
 
-                    // The page count comes from get_pageCcount, not from the reader. Pages are
-                    // therefore copied from 1 up to the number of page objects that regex finds.
-                    int pages = get_pageCcount(PdfFilesPath);
+                    // The page count comes from the reader. Pages are therefore copied from 1 up
+                    // to the number of pages in the document.
                     reader = new iTextSharp.text.pdf.PdfReader(PdfFilesPath);
+                    int pages = reader.NumberOfPages;
 
                     //Add pages of inputFile to output File
                     for (int i = 1; i <= pages; i++)
@@ -375,6 +376,9 @@ namespace BOL
             catch (Exception ex)
             {
                 FileWriteD.Log("PDFFileName", true, true, "Exception MergePdf", ex.Message);
+                if (reader != null) reader.Close();
+                try { sourceDocument.Close(); } catch { }
+                outStream.Dispose();
                 // Merge failures are logged and then passed on to the caller. This stops the close
                 // and upload steps from running on a partial file.
                 throw ex;
