@@ -401,7 +401,7 @@ namespace BOL
                         }
                     }
                     AuthToken = GetRefreshToken(ZohoApp, ClientId);
-                    return Create<T>(objModule, OrganizationId, AuthToken, ZohoApp, false, ClientId, objZPara);
+                    return Create<T>(objModule, OrganizationId, AuthToken, ZohoApp, false, ClientId, objZPara, IsPatchMethod);
                 }
                 else
                 {
