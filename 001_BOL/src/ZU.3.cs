@@ -81,7 +81,7 @@ namespace BOL
                         }
                     }
                     AuthToken = GetRefreshToken(ZohoApp, ClientId);
-                    return AttachImageToItem<LineItem>(ModuleId, ImagePath, OrganizationId, AuthToken, ZohoApp, false, ClientId);
+                    return AttachImageToItem<T>(ModuleId, ImagePath, OrganizationId, AuthToken, ZohoApp, false, ClientId);
                 }
                 SetException<T>(ex, OrganizationId, string.Empty, ZohoApp, "Id: " + ModuleId);
                 return "Id: " + ModuleId + " | " + ex.Message;
