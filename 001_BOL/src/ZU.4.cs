@@ -87,7 +87,7 @@ namespace BOL
                         lstZohoContact = DX.SelectList<ZohoContact>(new ZohoContact() { ZohoContactId = objContact.contact_id, OrganizationId = objContact.OrganizationId });
                         if (lstZohoContact.Count > 0) { obj.ContactId = lstZohoContact[0].ContactId; DX.UpdateAsync(obj); }
                         else { DX.Insert(obj); }
-                        ZohoContactId = objContact.contact_id;
+                        if (string.Equals(objContact.contact_name, ContactName, StringComparison.OrdinalIgnoreCase) || string.Equals(objContact.company_name, ContactName, StringComparison.OrdinalIgnoreCase)) ZohoContactId = objContact.contact_id;
                     }
                 }
             }
@@ -337,9 +337,12 @@ namespace BOL
         {
             new System.Threading.Thread(() => IncreaseWhatsAppSentCountThread(OrgId, Module)).Start();
         }
+        private static readonly object objWhatsAppSentCountLock = new object();
         public static void IncreaseWhatsAppSentCountThread(string OrgId, eModule Module)
         {
             if (Validation.zIsNullOrEmpty(OrgId)) return;
+            lock (objWhatsAppSentCountLock)
+            {
             ZohoNotificationText objN = new ZohoNotificationText { OrganizationId = OrgId, eModule = (int)Module };
             List<ZohoNotificationText> lstN = DX.SelectList<ZohoNotificationText>(objN);
             if (lstN.Count == 0)
@@ -347,13 +350,14 @@ namespace BOL
                 ZohoNotificationText objDefault = GetDefaultNotificationText(Module);
                 objN.NotificationText = objDefault.NotificationText; objN.eWhatsAppSendTo = objDefault.eWhatsAppSendTo;
                 objN.SentCount = 1;
-                DX.InsertAsync(objN);
+                DX.Insert(objN);
             }
             else
             {
                 objN.ZohoNotificationId = lstN[0].ZohoNotificationId;
                 objN.SentCount = lstN[0].SentCount + 1;
-                DX.UpdateAsync(objN);
+                DX.Update(objN);
+            }
             }
         }
         public static bool IsAllowedWAAuthority(int ClientId, ref string ErrorMsg)
@@ -405,13 +409,19 @@ namespace BOL
                 if (File.Exists(ort + objFile.Name)) File.Delete(ort + objFile.Name);
             }
         }
+        private static readonly object objChartOfAccountLocalLock = new object();
         public static List<BOL.ZOHO.ChartOfAccount> GetChartOfAccountLocalList(string OrgId, eZohoApp ZohoApp = eZohoApp.ZohoBooks, int? ClientId = null)
         {
-            List<BOL.ZOHO.ChartOfAccount> lstCOA = lstChartOfAccountLocal.Where(o => o.OrganizationId == OrgId).ToList();
+            List<BOL.ZOHO.ChartOfAccount> lstCOA;
+            lock (objChartOfAccountLocalLock) { lstCOA = lstChartOfAccountLocal.Where(o => o.OrganizationId == OrgId).ToList(); }
             if (lstCOA.Count > 0) return lstCOA;
             List<BOL.ZOHO.ChartOfAccount> lstAPI = GetList<BOL.ZOHO.ChartOfAccountList>(new BOL.ZOHO.ZPara(), OrgId, false, "ZU.GetAccountId", "", 0, 5000, ZohoApp, true, ClientId).chartofaccounts;
-            lstChartOfAccountLocal = lstChartOfAccountLocal.Where(o => o.OrganizationId != OrgId).ToList();
-            lstChartOfAccountLocal.AddRange(lstAPI);
+            lock (objChartOfAccountLocalLock)
+            {
+                List<BOL.ZOHO.ChartOfAccount> lstNew = lstChartOfAccountLocal.Where(o => o.OrganizationId != OrgId).ToList();
+                lstNew.AddRange(lstAPI);
+                lstChartOfAccountLocal = lstNew;
+            }
             return lstAPI;
         }
 
