@@ -341,7 +341,7 @@ namespace BOL
                                     objAddress.AddressId = Validation.zToInt(drOrg[0][CS.OrgAddressId]);
 
                                     if (objAddress.AddressId != null)
-                                        DX.UpdateAsync(objAddress);
+                                        DX.Update(objAddress);
                                     else
                                         objUOrg.OrgAddressId = DX.Insert(objAddress);
 
