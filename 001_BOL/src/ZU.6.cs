@@ -325,13 +325,15 @@ namespace BOL
                     if (SendSMS)
                     {
                         ZOHO.Organization objOrganization = Get<ZOHO.Organization>(Organization.OrganizationId, Organization.OrganizationId, false, string.Empty, AuthToken, eZohoApp.ZohoBooks);
-                        var OrgMobile = objOrganization.custom_fields.Where(o => o.label == "AdminMobile").ToList()[0].value.ToString().Split(',');
+                        var lstAdminMobile = objOrganization.custom_fields.Where(o => o.label == "AdminMobile").ToList();
+                        var OrgMobile = lstAdminMobile.Count > 0 ? lstAdminMobile[0].value.ToString().Split(',') : new string[0];
                         DataTable dataTable = new DataTable();
                         dataTable.Columns.Add(CS.ContactText);
                         foreach (var row in OrgMobile)
                             dataTable.Rows.Add(row.Replace(" ", ""));
 
-                        SMSUtilities.SendSMS(dataTable, CS.ContactText, msg, ClientId, eSMSTreatment.Direct);
+                        if (OrgMobile.Length > 0)
+                            SMSUtilities.SendSMS(dataTable, CS.ContactText, msg, ClientId, eSMSTreatment.Direct);
                     }
                     OutstandingMsg = OutstandingMsg + msg + "\n\n---------------------------------------------\n\n";
                 }
