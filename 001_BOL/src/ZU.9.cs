@@ -72,7 +72,7 @@ namespace BOL
                                 }
                                 AddListDetail(tbl2, pKey + "_", "##" + pKey + "##", ref HTML, ref Tags);
                             }
-                            if (myObj.GetType().IsGenericType && myObj.GetType().GetGenericTypeDefinition() == typeof(Dictionary<,>))
+                            else if (myObj.GetType().IsGenericType && myObj.GetType().GetGenericTypeDefinition() == typeof(Dictionary<,>))
                             {
                                 objDynamicToDatatable(JU.zSerializeJSON(myObj), pKey + "_", ref HTML, ref dtInput, ref Tags);
                             }
