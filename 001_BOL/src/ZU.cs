@@ -109,6 +109,8 @@ namespace BOL
 
             string access_token = ""; string refresh_token = "";
             GetZohoAccessToken(ZohoApp, objZohoAuthToken.ZohoClientId, objZohoAuthToken.ClientSecret, objZohoAuthToken.GrantToken, ref refresh_token, ref access_token, AccountURL);
+            if (Validation.zIsNullOrEmpty(access_token))
+                return string.Empty;
             DX.Update(new ZohoAuthToken { AuthTokenId = objZohoAuthToken.AuthTokenId, RefreshToken = refresh_token, AuthToken = access_token });
             return access_token;
         }
@@ -169,8 +171,8 @@ namespace BOL
             FileWriteW.Log("AuthToken", true, true, "T101", "ZohoApp: " + ZohoApp.ToString() + ", code: " + (response.Contains("RESULT=TRUE") ? "RESULT=TRUE" : response) + ", URL: " + authUrl);
             if (!response.Contains("RESULT=TRUE"))
             {
-                response = response.Substring(response.IndexOf("CAUSE=") + 6);
-                response = response.Substring(0, response.IndexOf("\n"));
+                response = response.IndexOf("CAUSE=") >= 0 ? response.Substring(response.IndexOf("CAUSE=") + 6) : response;
+                response = response.IndexOf("\n") >= 0 ? response.Substring(0, response.IndexOf("\n")) : response;
                 BU.ZMessage(eMsgType.Error, "Try again", response);
                 return string.Empty;
             }
@@ -334,7 +336,7 @@ namespace BOL
                     street_address2 = dt.Rows[0][CS.Address2].ToString(),
                     address = dt.Rows[0][CS.Address1].ToString() + ", " + dt.Rows[0][CS.Address2].ToString(),
                     street2 = dt.Rows[0][CS.Address2].ToString(),
-                    city = dt.Rows[0][CS.Address1].ToString(),
+                    city = dt.Rows[0][CS.CityName].ToString(),
                     zip = dt.Rows[0][CS.Pincode].ToString(),
                     state = dt.Rows[0][CS.StateName].ToString(),
                     country = dt.Rows[0][CS.CountryName].ToString()
