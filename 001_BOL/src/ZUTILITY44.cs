@@ -57,6 +57,7 @@ namespace BOL
             catch (Exception e)
             {
                 var error = e.Message;
+                throw;
             }
         }
     }
