@@ -101,7 +101,10 @@ namespace Utility
         {
             try
             {
-                val2 = dt.Day.ToString("00") + dt.Hour.ToString("00") + dt.Minute.ToString("00") + dt.Second.ToString("00");
+                byte[] rnd = new byte[16];
+                using (RandomNumberGenerator rng = RandomNumberGenerator.Create())
+                    rng.GetBytes(rnd);
+                val2 = dt.Day.ToString("00") + dt.Hour.ToString("00") + dt.Minute.ToString("00") + dt.Second.ToString("00") + Convert.ToBase64String(rnd);
                 bool fail = false;
                 val1 = Encrypt(val1, val2, ref fail);
                 val2 = Encrypt(val2, CookiesKey, ref fail);
@@ -162,6 +165,7 @@ namespace Utility
             catch (Exception ex)
             {
                 string msg = ex.Message;
+                throw;
             }
             return ChipherText;
         }
