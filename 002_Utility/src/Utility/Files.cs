@@ -46,7 +46,13 @@ namespace Utility
                     var file = new FileInfo(FilePath);
                     long FileSize = file.Length / 1024;
                     if (FileSize > 1024)
-                        file.MoveTo(FilePath.Replace(".txt", "_" + IndianDateTime.Now.Minute.ToString() + "$.txt"));
+                    {
+                        string Minute = IndianDateTime.Now.Minute.ToString();
+                        string NewPath = FilePath.Replace(".txt", "_" + Minute + "$.txt");
+                        for (int i = 1; File.Exists(NewPath); i++)
+                            NewPath = FilePath.Replace(".txt", "_" + Minute + "_" + i + "$.txt");
+                        file.MoveTo(NewPath);
+                    }
                 }
             }
             catch { }
