@@ -52,7 +52,7 @@ namespace Utility
         {
             try
             {
-                if (!AllowNegative && Value.zToFloat().Value < 0)
+                if (Value.zToFloat() == null || (!AllowNegative && Value.zToFloat().Value < 0))
                     return false;
             }
             catch { return false; }
@@ -72,7 +72,7 @@ namespace Utility
         {
             try
             {
-                if (!AllowNegative && Value.zToInt64().Value < 0) return false;
+                if (Value.zToInt64() == null || (!AllowNegative && Value.zToInt64().Value < 0)) return false;
             }
             catch { return false; }
             return true;
@@ -81,7 +81,7 @@ namespace Utility
         {
             try
             {
-                if (!AllowNegative && Value.zToDecimal().Value < 0) return false;
+                if (Value.zToDecimal() == null || (!AllowNegative && Value.zToDecimal().Value < 0)) return false;
             }
             catch { return false; }
             return true;
@@ -137,7 +137,7 @@ namespace Utility
         public static bool zIsIPv4(this object Value)
         {
             IPAddress IP;
-            return IPAddress.TryParse(Value.ToString(), out IP);
+            return IPAddress.TryParse(Value.ToString(), out IP) && IP.AddressFamily == System.Net.Sockets.AddressFamily.InterNetwork && Value.ToString().Split('.').Length == 4;
         }
         public static bool zIsNullIPv4(this object Value)
         {
@@ -201,7 +201,7 @@ namespace Utility
         }
         public static bool zIsFileName(this object Value)
         {
-            Regex FileNamePattern = new Regex(@"^[a-zA-Z0-9/(/)._-]+$");
+            Regex FileNamePattern = new Regex(@"^[a-zA-Z0-9()._-]+$");
             return FileNamePattern.Match(Value.ToString()).Success;
 
         }
