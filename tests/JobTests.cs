@@ -132,6 +132,10 @@ namespace ZBtoTally.Tests
             Assert.Equal("CustomerPayment", (string)rows["PMT-0001"]["VoucherType"]);
             Assert.Equal("Sharma Electronics", (string)rows["PMT-0001"]["ContactName"]);
             Assert.Equal("24485", (string)rows["PMT-0001"]["Total"]);
+
+            // A master modified on the last day of the range is listed.
+            JObject masters = host.Post("/api/sync/zoho-to-tally/fetch", new { OrgId = ProgramHost.BooksOrg, Types = new[] { "customer" }, From = "2026-01-02", To = "2026-01-02" });
+            Assert.Contains("Sharma Electronics", masters["rows"].Select(r => (string)r["ContactName"]));
         }
 
         [Fact]

@@ -308,7 +308,7 @@ namespace ZBtoTally.Api.Controllers
                 else
                 {
                     zp.LastModifiedTimeFrom = fromDate;
-                    zp.LastModifiedTimeTo = toDate;
+                    zp.LastModifiedTimeTo = toDate.AddDays(1);
                 }
             }
 
@@ -509,7 +509,11 @@ namespace ZBtoTally.Api.Controllers
                 ENVELOPE tallyEnvelope = new ENVELOPE();
                 // Master rows skip the Tally voucher read.
                 if (vt != eVoucherType.Item && vt != eVoucherType.ContactPerson && vt != eVoucherType.Group && TryParseRowDate(req.Date, out DateTime rowDate))
-                    tallyEnvelope = FetchTallyEnvelope(BU.GetDescription(ReportTypeFor(vt)), rowDate, rowDate, out _);
+                {
+                    tallyEnvelope = FetchTallyEnvelope(BU.GetDescription(ReportTypeFor(vt)), rowDate, rowDate, out string readError);
+                    if (readError != null)
+                        return Ok(new ExportRowResponse { Success = false, Response = "Could not read from Tally. " + readError });
+                }
 
                 RESPONSE response = TallyExporter.ExportVoucher(req.OrgId, "", req.Zid, tallyEnvelope, vt);
                 return Ok(new ExportRowResponse { Success = response != null && response.IsSuccess, Response = response?.LINEERROR ?? "" });
