@@ -219,11 +219,12 @@ namespace ZBtoTally.Api.Tally
                         {
                             if (objENVELOPE1.BODY.DATA.COLLECTION.lstVOUCHER.Count > 0)
                             {
-                                return objENVELOPE1.BODY.DATA.COLLECTION.lstVOUCHER.Where(o =>
+                                var objMatch = objENVELOPE1.BODY.DATA.COLLECTION.lstVOUCHER.Where(o =>
                                 {
                                     if (o != null) return o.lstLEDGERENTRIES_LIST.Where(l => l.LEDGERNAME.Replace(" ", "").ToLower() == ContactName.Replace(" ", "").ToLower()).ToList().Count > 0 && o.REFERENCE == VoucherNumber;
                                     return false;
-                                }).ToList()[0].GUID;
+                                }).FirstOrDefault();
+                                if (objMatch != null) return objMatch.GUID;
                             }
                             objENVELOPE1 = GetTallyGUID(VoucherNumber, VoucherType, false);
                             return objENVELOPE1.BODY.DATA.COLLECTION.lstVOUCHER.Where(o =>
