@@ -556,13 +556,13 @@ namespace ZBtoTally.Api.Tally
                                         // plus the cf_shades value with that prefix removed, and a
                                         // trailing * gets a 2 appended. For example prefix AB12
                                         // and cf_shades "AB12 Blue*" give "AB12 - Blue*2".
-                                        string BaseShadeCode = objLineItem.name.Substring(0, 4);
+                                        string BaseShadeCode = (objLineItem.name ?? "").Length >= 4 ? objLineItem.name.Substring(0, 4) : (objLineItem.name ?? "");
                                         string Shades = BaseShadeCode;
 
                                         string cf_shades = ZU.GetCustomFieldValue(CI.custom_fields, "cf_shades");
                                         if (!Validation.zIsNullOrEmpty(cf_shades))
                                         {
-                                            Shades = Shades + " - " + cf_shades.Replace(BaseShadeCode, "").Trim();
+                                            Shades = Shades + " - " + (BaseShadeCode == "" ? cf_shades : cf_shades.Replace(BaseShadeCode, "")).Trim();
                                             if (Shades.EndsWith("*"))
                                                 Shades = Shades + "2";
                                         }
@@ -742,7 +742,7 @@ namespace ZBtoTally.Api.Tally
                             double out_quantity = 0;
                             // With per-storage rows, a batch is split across godowns and each row
                             // is named after its storage.
-                            if (objLineItem.storages != null && batch.storages.Count > 0)
+                            if (batch.storages != null && batch.storages.Count > 0)
                             {
                                 foreach (Storage storage in batch.storages)
                                 {
@@ -1371,14 +1371,16 @@ namespace ZBtoTally.Api.Tally
                 }
                 bool Isparentotherthefirstitem = false;
                 RESPONSE CResponse3 = new RESPONSE(); ;
-                // Every match is exported. If any export fails, the response returned is the last
-                // one exported, or the original upsert response when that one carries no message.
+                // Every match is exported. If any export fails, the response returned is the first
+                // failed one, or the original upsert response when that one carries no message.
                 // If all succeed the export runs again.
                 foreach (LineItem item in lstLineItem)
                 {
-                    CResponse3 = ExportItem(item, AuthToken, OrgId, false);
-                    if (!CResponse3.IsSuccess || CResponse3.ERRORS == "1")
+                    RESPONSE ItemResponse = ExportItem(item, AuthToken, OrgId, false);
+                    if (!ItemResponse.IsSuccess || ItemResponse.ERRORS == "1")
                     {
+                        if (!Isparentotherthefirstitem)
+                            CResponse3 = ItemResponse;
                         Isparentotherthefirstitem = true;
                     }
                 }
@@ -1397,7 +1399,8 @@ namespace ZBtoTally.Api.Tally
             }
             // Reached only when neither missing-master branch returned. Leftover composite
             // components go out as a consumption voucher. If the package lacks that voucher type
-            // the export is still reported as created; other failures are returned.
+            // the export is still reported as created when the main upsert succeeded; other
+            // failures are returned.
             if (lstConsumption.Count > 0)
             {
                 var objCResponse = ExportConsumption(lstConsumption, objZoho, AuthToken, OrgId);
@@ -1405,7 +1408,8 @@ namespace ZBtoTally.Api.Tally
                 {
                     if (objCResponse.LINEERROR == "ERRORS | Voucher Type 'Consumption' does not exist!")
                     {
-                        return new RESPONSE { LINEERROR = CS.CREATED, IsSuccess = true };
+                        if (Response.IsSuccess && Response.ERRORS != "1")
+                            return new RESPONSE { LINEERROR = CS.CREATED, IsSuccess = true };
                     }
                     else
                     {
