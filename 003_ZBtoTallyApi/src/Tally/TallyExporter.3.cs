@@ -291,10 +291,18 @@ namespace ZBtoTally.Api.Tally
                     string COAId = "";
                     // The missing ledger is created from its name. COAId is required by the
                     // signature but is not read afterwards here.
-                    RESPONSE rpLedger = ExportChartofAccount(ledgername, AuthToken, OrgId, true, ref COAId, true);
-                    if (rpLedger.IsSuccess && rpLedger.ERRORS != "1")
-                    { return ExportReceiptOrPayment(OrgId, AuthToken, ZBVoucherId, objCreatedTrans, VoucherType); }
-                    return rpLedger;
+                    if (lstLedgersBeingCreated == null) { lstLedgersBeingCreated = new HashSet<string>(); }
+                    // A ledger already created earlier in this retry chain that is still reported
+                    // missing ends the chain with the import reply.
+                    if (!lstLedgersBeingCreated.Add(ledgername)) { return rp; }
+                    try
+                    {
+                        RESPONSE rpLedger = ExportChartofAccount(ledgername, AuthToken, OrgId, true, ref COAId, true);
+                        if (rpLedger.IsSuccess && rpLedger.ERRORS != "1")
+                        { return ExportReceiptOrPayment(OrgId, AuthToken, ZBVoucherId, objCreatedTrans, VoucherType); }
+                        return rpLedger;
+                    }
+                    finally { lstLedgersBeingCreated.Remove(ledgername); }
                 }
             }
             else { return rp; }
@@ -508,6 +516,8 @@ namespace ZBtoTally.Api.Tally
         /// it in try or accept the exception.
         /// </summary>
         private static object Getobject(object o, string Name) { return o.GetType().GetProperty(Name).GetValue(o); }
+        // Ledger names being created by the receipt and payment retry on the current thread.
+        [ThreadStatic] private static HashSet<string> lstLedgersBeingCreated;
         /// <summary>
         /// Returns "" for a null object, a missing property or a null value. Callers therefore
         /// cannot tell an absent field from an empty one.
@@ -655,7 +665,7 @@ namespace ZBtoTally.Api.Tally
                         {
                             string ExchangeRateStr = Amount.Substring(subIndex + 1, Amount.Length - (subIndex + 1)).Trim();
                             int indx = (ExchangeRateStr.LastIndexOf("=") + 1);
-                            ExchangeRateStr = ExchangeRateStr.Substring(0, ExchangeRateStr.Length - indx).Replace("?", "").Replace("Rs.", "").Replace("INR", "").Trim();
+                            ExchangeRateStr = ExchangeRateStr.Substring(0, indx > 0 ? indx - 1 : ExchangeRateStr.Length).Replace("?", "").Replace("Rs.", "").Replace("INR", "").Trim();
                             int indx2 = (ExchangeRateStr.LastIndexOf("/") + 1);
                             CurrencyCode = ExchangeRateStr.Substring(indx2, ExchangeRateStr.Length - indx2).Trim();
                             ExchangeRate = Convert.ToDouble(ExchangeRateStr.Replace("/", "").Replace(CurrencyCode, "").Trim());
