@@ -436,7 +436,7 @@ namespace ZBtoTally.Api.Tally
                 }
                 else if (AccType.Contains("currentliability") || "currentliabilities".Contains(AccType))
                     AccontType = "Other Current Liability";
-                else if (AccType.Contains("directexpense") || "directexpenses".Contains(AccType))
+                else if (!AccType.Contains("indirect") && (AccType.Contains("directexpense") || "directexpenses".Contains(AccType)))
                     AccontType = "Expense";
                 else if (AccType.Contains("indirectexpense") || "indirectexpenses".Contains(AccType))
                     AccontType = "Other Expense";
