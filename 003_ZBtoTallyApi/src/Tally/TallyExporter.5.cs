@@ -23,10 +23,10 @@ namespace ZBtoTally.Api.Tally
             var objContact = BOL.ZU.Get<BOL.ZOHO.Contact>(ContactId, OrgId, AuthToken: AuthToken, ZohoApp: ZohoApp, ClientId: LoginClientId);
 
             //--Validate
-            if (Utility.Validation.zIsNullOrEmpty(objContact.contact_id) && !Utility.Validation.zIsNullOrEmpty(objContact.ErrorMessage))
+            if (Utility.Validation.zIsNullOrEmpty(objContact.contact_id))
             {
-                // Returns a failed RESPONSE with ERRORS "1" carrying the fetch's error text, so
-                // the caller sees why the contact could not be read.
+                // Returns a failed RESPONSE with ERRORS "1" carrying the fetch's error text, or a
+                // not-found message when there is none, so the caller sees why the contact could not be read.
                 return new BOL.Tally.RESPONSE { ERRORS = "1", LINEERROR = Utility.Validation.zIsNullOrEmpty(objContact.ErrorMessage) ? ContactId + " Contact does not exist in Zoho." : objContact.ErrorMessage, IsSuccess = false };
             }
 
