@@ -318,7 +318,7 @@ namespace ZBtoTally.Api.Tally
                     // value is left as it was.
                     if (Utility.Validation.zIsNullOrEmpty(oChart.account_name))
                     {
-                        if (Utility.Validation.zIsNullOrEmpty(oChart.ErrorMessage))
+                        if (!Utility.Validation.zIsNullOrEmpty(oChart.ErrorMessage))
                         {
                             oRES.IsSuccess = false; oRES.LINEERROR = (Utility.Validation.zIsNullOrEmpty(oChart.ErrorMessage) ? AccountNameOrId + " Ledger does not exist in Zoho." : oChart.ErrorMessage); return oRES;
                         }
@@ -342,7 +342,7 @@ namespace ZBtoTally.Api.Tally
                         // After the recursion, an empty parent name means the parent call returned
                         // early. Its failure is passed straight up. A successful parent call
                         // always leaves its account name in ParentAccName.
-                        if (Utility.Validation.zIsNullOrEmpty(ParentAccName))
+                        if (Utility.Validation.zIsNullOrEmpty(ParentAccName) || !oRes.IsSuccess || oRes.ERRORS == "1")
                         {
                             if (!oRes.IsSuccess || oRes.ERRORS == "1")
                             {
