@@ -114,6 +114,8 @@ namespace ZBtoTally.Api.Tally
                         // taxes of type "cess" in that group are summed.
                         var tParam = new ZOHO.ZPara {tax_group_id = objPreference.tax_id};
                         var taxGroup = ZU.Get<ZOHO.TaxGroup>(tParam, OrgId, false, string.Empty, "", eZohoApp.BOOKS, false, LoginClientId);
+                        if (taxGroup == null || taxGroup.taxes == null)
+                            continue;
 
                         foreach (var tax in taxGroup.taxes)
                         {
@@ -359,7 +361,7 @@ namespace ZBtoTally.Api.Tally
                     FROMDATE = "20170401",// yyyyMMdd Tally supports current fin year only
                     FRMDATE = "20170401",// yyyyMMdd Tally supports current fin year only
                     TAXTYPE = IsToSetZeroRatedOnTax ? "Zero Rated" : "Taxable",
-                    ISCALCONACTUALQTY = "N0",
+                    ISCALCONACTUALQTY = "No",
                     ISINVDETAILSENABLE = IsToSetTaxableOnTax ? "No" : "Yes",
                     ISINZRBASICSERVICES = "No"
                 });
