@@ -31,7 +31,7 @@ namespace ZBtoTally.Api.Tally
                 else
                 {
                     objResponse.IsSuccess = false;
-                    objResponse.LINEERROR = objCategory.name + " Category does not exist in Zoho.";
+                    objResponse.LINEERROR = CategoryId + " Category does not exist in Zoho.";
                     return objResponse;
                 }
             }
@@ -208,6 +208,11 @@ namespace ZBtoTally.Api.Tally
                     {
                         return objResponse;
                     }
+                }
+
+                if (lstItemRows.Count == 0)
+                {
+                    return objResponse;
                 }
 
                 objResponse = ExportConsumption(lstItems, objZBVoucher, AuthToken, OrgId);
