@@ -84,11 +84,23 @@ namespace ZBtoTally.Api.Tally
                     }
                     else if (dt.Columns[i].ColumnName == CS.branch_name)
                     {
-                        dt.Columns[i].ColumnName = CS.BranchName;
+                        if (dt.Columns.Contains(CS.BranchName))
+                        {
+                            dt.Columns.RemoveAt(i);
+                            i--;
+                        }
+                        else
+                            dt.Columns[i].ColumnName = CS.BranchName;
                     }
                     else if (dt.Columns[i].ColumnName == CS.location_name)
                     {
-                        dt.Columns[i].ColumnName = CS.BranchName;
+                        if (dt.Columns.Contains(CS.BranchName))
+                        {
+                            dt.Columns.RemoveAt(i);
+                            i--;
+                        }
+                        else
+                            dt.Columns[i].ColumnName = CS.BranchName;
                     }
                     else if (dt.Columns[i].ColumnName == CS.reference_number)
                     {
