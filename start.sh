@@ -7,6 +7,6 @@ mono stubs/bin/Debug/net48/Stubs.exe --addon http://127.0.0.1:5181/ --zoho http:
 stubs=$!
 trap 'kill $stubs' EXIT
 sleep 2
-mono 003_ZBtoTallyApi/bin/Debug/net48/ZBtoTally.Api.exe --url http://127.0.0.1:5180 \
+mono ZBtoTally.Api/bin/Debug/net48/ZBtoTally.Api.exe --url http://127.0.0.1:5180 \
     --addon http://127.0.0.1:5181/ \
     --zoho-books http://127.0.0.1:5182/books/v3 --zoho-inventory http://127.0.0.1:5182/inventory/v1

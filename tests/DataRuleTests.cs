@@ -32,7 +32,7 @@ namespace ZBtoTally.Tests
 
             string dir = AppDomain.CurrentDomain.BaseDirectory, exe = Path.Combine(dir, "ZBtoTally.Api.exe");
             if (!File.Exists(exe + ".config"))
-                exe = Path.GetFullPath(Path.Combine(dir, "../../../../003_ZBtoTallyApi/bin", new DirectoryInfo(dir).Parent.Name, "net48/ZBtoTally.Api.exe"));
+                exe = Path.GetFullPath(Path.Combine(dir, "../../../../ZBtoTally.Api/bin", new DirectoryInfo(dir).Parent.Name, "net48/ZBtoTally.Api.exe"));
             string url = ProgramHost.LoopbackUrl().TrimEnd('/'), before = SysConfigStore.GetSysValue(CS.eZBtoTallyVersion);
             SysConfigStore.SetSysValue(CS.eZBtoTallyVersion, "4");
             var start = new ProcessStartInfo("mono", "\"" + exe + "\" --url " + url) { UseShellExecute = false, RedirectStandardOutput = true };
