@@ -7,29 +7,29 @@ namespace BOL
     {
         public static string zToHTML(this System.Data.DataTable dtInput)
         {
-            string 返回_字串 = " <table border=" + 1 + " cellpadding=" + 0 + " cellspacing=" + 0 + " style = 'width:100%;text-align: center;'>" +
+            string HTML = " <table border=" + 1 + " cellpadding=" + 0 + " cellspacing=" + 0 + " style = 'width:100%;text-align: center;'>" +
                  "<tr style='background-color: antiquewhite;'>";
 
             //Create Heading with Column Byname
-            for (int 匯入_索引 = 0; 匯入_索引 < dtInput.Columns.Count; 匯入_索引++)
-                返回_字串 = 返回_字串 + "<td style = 'padding:5px;'><b>" + WebUtility.HtmlEncode(dtInput.Columns[匯入_索引].ColumnName) + "</b></td>";
+            for (int ColumnIndex = 0; ColumnIndex < dtInput.Columns.Count; ColumnIndex++)
+                HTML = HTML + "<td style = 'padding:5px;'><b>" + WebUtility.HtmlEncode(dtInput.Columns[ColumnIndex].ColumnName) + "</b></td>";
 
-            返回_字串 = 返回_字串 + "</tr>";
-            for (int 匯入_索引 = 0; 匯入_索引 < dtInput.Rows.Count; 匯入_索引++)
+            HTML = HTML + "</tr>";
+            for (int RowIndex = 0; RowIndex < dtInput.Rows.Count; RowIndex++)
             {
-                    返回_字串 = 返回_字串 + "<tr>";
+                    HTML = HTML + "<tr>";
 
-                for (int 匯入_欄位 = 0; 匯入_欄位 < dtInput.Columns.Count; 匯入_欄位++)
+                for (int ColumnIndex = 0; ColumnIndex < dtInput.Columns.Count; ColumnIndex++)
                 {
-                    string alignment = dtInput.Columns[匯入_欄位].ColumnName.ToUpper().Contains("AMOUNT") ? "right;" : "left;";
-                    返回_字串 = 返回_字串 + "<td style = 'padding:5px;text-align:" + alignment + "'>" + WebUtility.HtmlEncode(dtInput.Rows[匯入_索引][匯入_欄位]?.ToString()) + "</td>";
+                    string alignment = dtInput.Columns[ColumnIndex].ColumnName.ToUpper().Contains("AMOUNT") ? "right;" : "left;";
+                    HTML = HTML + "<td style = 'padding:5px;text-align:" + alignment + "'>" + WebUtility.HtmlEncode(dtInput.Rows[RowIndex][ColumnIndex]?.ToString()) + "</td>";
                 }
-                返回_字串 = 返回_字串 + "</tr>";
+                HTML = HTML + "</tr>";
             }
 
-            返回_字串 = 返回_字串 + "</table>";
+            HTML = HTML + "</table>";
 
-            return 返回_字串;
+            return HTML;
         }
 
 
