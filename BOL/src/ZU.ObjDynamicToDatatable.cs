@@ -31,7 +31,7 @@ namespace BOL
     {
         #region qResultEntity
 
-        public static void objDynamicToDatatable(string dynInput, string Prefix, ref string HTML, ref DataTable dtInput, ref string Tags, bool IsAppendRow = false) // FN-1276
+        public static void objDynamicToDatatable(string dynInput, string Prefix, ref string HTML, ref DataTable dtInput, ref string Tags, bool IsAppendRow = false)
         {
             try
             {
@@ -46,7 +46,7 @@ namespace BOL
                         {
                             string pKey = Prefix + pd;
                             dynamic myObj = myData[pd];
-                            if (myObj.GetType() == typeof(System.Collections.ArrayList) || myObj.GetType() == typeof(Newtonsoft.Json.Linq.JArray)) // FN-1277
+                            if (myObj.GetType() == typeof(System.Collections.ArrayList) || myObj.GetType() == typeof(Newtonsoft.Json.Linq.JArray))
                             {
                                 DataTable tbl2 = new DataTable();
                                 foreach (object i in myObj)
