@@ -1369,8 +1369,8 @@ namespace ZBtoTally.Api.Tally
                 {
                     lstLineItem = ((List<LineItem>)Getobject(objZoho, CS.line_items)).Where(o => (!Validation.zIsNullOrEmpty(o.item_id) && (o.item_id.Contains(ItemId) || ItemId.Contains(o.item_id))) || (Validation.zIsNullOrEmpty(o.item_id) && (o.description.Replace("\n", "").Replace(" ", "").Contains(ItemId) || ItemId.Contains(o.description.Replace("\n", "").Replace(" ", ""))))).ToList();
                 }
-                bool Isparentotherthefirstitem = false;
-                RESPONSE CResponse3 = new RESPONSE(); ;
+                bool IsAnyItemExportFailed = false;
+                RESPONSE FailedItemResponse = new RESPONSE();
                 // Every match is exported. If any export fails, the response returned is the first
                 // failed one, or the original upsert response when that one carries no message.
                 // If all succeed the export runs again.
@@ -1379,15 +1379,15 @@ namespace ZBtoTally.Api.Tally
                     RESPONSE ItemResponse = ExportItem(item, AuthToken, OrgId, false);
                     if (!ItemResponse.IsSuccess || ItemResponse.ERRORS == "1")
                     {
-                        if (!Isparentotherthefirstitem)
-                            CResponse3 = ItemResponse;
-                        Isparentotherthefirstitem = true;
+                        if (!IsAnyItemExportFailed)
+                            FailedItemResponse = ItemResponse;
+                        IsAnyItemExportFailed = true;
                     }
                 }
-                if (Isparentotherthefirstitem)
+                if (IsAnyItemExportFailed)
                 {
-                    if (!Validation.zIsNullOrEmpty(CResponse3.LINEERROR))
-                        return CResponse3;
+                    if (!Validation.zIsNullOrEmpty(FailedItemResponse.LINEERROR))
+                        return FailedItemResponse;
                     else
                         return Response;
                 }
