@@ -30,7 +30,7 @@ IsNull((SELECT SUM(InwardReturnItem.Quantity) FROM InwardReturnItem LEFT JOIN In
 IsNull((SELECT SUM(InwardReturnItem.RecQuantity) FROM InwardReturnItem LEFT JOIN InwardReturn ON InwardReturn.InwardReturnId = InwardReturnItem.InwardReturnId WHERE InwardReturn.InwardId = Inward.InwardId), 0) as TotalReturnRecQuantity,
 IsNull((SELECT SUM(InwardReturnItem.Short) FROM InwardReturnItem LEFT JOIN InwardReturn ON InwardReturn.InwardReturnId = InwardReturnItem.InwardReturnId WHERE InwardReturn.InwardId = Inward.InwardId), 0) as TotalReturnShort,
 
-reverse(stuff(reverse((SELECT 'SA-' + CONVERT(VARCHAR,InwardReturn.InwardReturnId) + 'EAT BB' + CONVERT(VARCHAR, InwardReturn.InwardReturnNo) + '-' + CONVERT(VARCHAR, InwardReturn.InwardReturnDate, 103) + ', Challan: ' + InwardReturn.ChallanNo + ', Bill: ' + InwardReturn.BillNo + 'BBO NL' +
+reverse(stuff(reverse((SELECT 'SA-' + CONVERT(VARCHAR,InwardReturn.InwardReturnId) + 'EAT BB' + CONVERT(VARCHAR, InwardReturn.InwardReturnNo) + '-' + CONVERT(VARCHAR, InwardReturn.InwardReturnDate, 103) + ', Challan: ' + IsNull(InwardReturn.ChallanNo, '') + ', Bill: ' + IsNull(InwardReturn.BillNo, '') + 'BBO NL' +
 	(reverse(stuff(reverse((SELECT InwardZohoItem.ItemName + '-' + ZohoItem.ItemName + ' ('+ CONVERT(VARCHAR, IsNull(InwardReturnItem.Piece, 0)) + ' Pcs.  ' + CONVERT(VARCHAR, InwardReturnItem.Quantity) + ' Qty, RQ: ' + CONVERT(VARCHAR, IsNull(InwardReturnItem.RecQuantity, 0))+ ', Short: ' + CONVERT(VARCHAR, IsNull(InwardReturnItem.Short, 0)) + ') NL' 
 		FROM InwardReturnItem 
 			LEFT JOIN ZohoItem ON ZohoItem.ItemId = InwardReturnItem.ItemId
