@@ -378,12 +378,12 @@ namespace BOL
                     {
                         break;
                     }
-                    if (TryAddSMSLogId(item.SMSLogId.Value))
+                    if (TryAddLogId(lstSMSLogId, item.SMSLogId.Value))
                     {
                         SendPendingSMSSingle(item);
                         if (item.eSMSStatus != (Int32)eSMSStatus.Pending)
                             IsProgressed = true;
-                        RemoveSMSLogId(item.SMSLogId.Value);
+                        RemoveLogId(lstSMSLogId, item.SMSLogId.Value);
                     }
                 }
             }
@@ -412,20 +412,20 @@ namespace BOL
             if (!IsSendingPendingSMS0 && !IsSendingPendingSMS1 && !IsSendingPendingSMS2 && !IsSendingPendingSMS3 && !IsFourceStop)
                 RefundPromoSMS(null);
         }
-        private static bool TryAddSMSLogId(Int32 SMSLogId)
+        private static bool TryAddLogId(List<Int32> lstLogId, Int32 LogId)
         {
-            lock (lstSMSLogId)
+            lock (lstLogId)
             {
-                if (lstSMSLogId.Contains(SMSLogId))
+                if (lstLogId.Contains(LogId))
                     return false;
-                lstSMSLogId.Add(SMSLogId);
+                lstLogId.Add(LogId);
                 return true;
             }
         }
-        private static void RemoveSMSLogId(Int32 SMSLogId)
+        private static void RemoveLogId(List<Int32> lstLogId, Int32 LogId)
         {
-            lock (lstSMSLogId)
-                lstSMSLogId.Remove(SMSLogId);
+            lock (lstLogId)
+                lstLogId.Remove(LogId);
         }
         private static void SendSMSIfPendingOld()
         {
@@ -466,11 +466,10 @@ namespace BOL
                         {
                             break;
                         }
-                        if (item.SMSLogId % 4 == 0 && !lstSMSLogId.Contains(item.SMSLogId.Value))
+                        if (item.SMSLogId % 4 == 0 && TryAddLogId(lstSMSLogId, item.SMSLogId.Value))
                         {
-                            lstSMSLogId.Add(item.SMSLogId.Value);
                             SendPendingSMSSingle(item);
-                            lstSMSLogId.Remove(item.SMSLogId.Value);
+                            RemoveLogId(lstSMSLogId, item.SMSLogId.Value);
                         }
                     }
                     count++;
@@ -512,11 +511,10 @@ namespace BOL
                         {
                             break;
                         }
-                        if (item.SMSLogId % 4 == 1 && !lstSMSLogId.Contains(item.SMSLogId.Value))
+                        if (item.SMSLogId % 4 == 1 && TryAddLogId(lstSMSLogId, item.SMSLogId.Value))
                         {
-                            lstSMSLogId.Add(item.SMSLogId.Value);
                             SendPendingSMSSingle(item);
-                            lstSMSLogId.Remove(item.SMSLogId.Value);
+                            RemoveLogId(lstSMSLogId, item.SMSLogId.Value);
                         }
                     }
                     count++;
@@ -558,11 +556,10 @@ namespace BOL
                         {
                             break;
                         }
-                        if (item.SMSLogId % 4 == 2 && !lstSMSLogId.Contains(item.SMSLogId.Value))
+                        if (item.SMSLogId % 4 == 2 && TryAddLogId(lstSMSLogId, item.SMSLogId.Value))
                         {
-                            lstSMSLogId.Add(item.SMSLogId.Value);
                             SendPendingSMSSingle(item);
-                            lstSMSLogId.Remove(item.SMSLogId.Value);
+                            RemoveLogId(lstSMSLogId, item.SMSLogId.Value);
                         }
                     }
                     count++;
@@ -604,11 +601,10 @@ namespace BOL
                         {
                             break;
                         }
-                        if (item.SMSLogId % 4 == 3 && !lstSMSLogId.Contains(item.SMSLogId.Value))
+                        if (item.SMSLogId % 4 == 3 && TryAddLogId(lstSMSLogId, item.SMSLogId.Value))
                         {
-                            lstSMSLogId.Add(item.SMSLogId.Value);
                             SendPendingSMSSingle(item);
-                            lstSMSLogId.Remove(item.SMSLogId.Value);
+                            RemoveLogId(lstSMSLogId, item.SMSLogId.Value);
                         }
                     }
                     count++;
@@ -1545,11 +1541,10 @@ namespace BOL
 
                     foreach (SMSAutoLog item in lstSMSLog)
                     {
-                        if (item.SMSAutoLogId % 2 == 0 && !lstSMSAutoLogId.Contains(item.SMSAutoLogId.Value))
+                        if (item.SMSAutoLogId % 2 == 0 && TryAddLogId(lstSMSAutoLogId, item.SMSAutoLogId.Value))
                         {
-                            lstSMSAutoLogId.Add(item.SMSAutoLogId.Value);
                             SendPendingAutoSMSSingle(item);
-                            lstSMSAutoLogId.Remove(item.SMSAutoLogId.Value);
+                            RemoveLogId(lstSMSAutoLogId, item.SMSAutoLogId.Value);
                         }
                     }
                     count++;
@@ -1584,11 +1579,10 @@ namespace BOL
 
                     foreach (SMSAutoLog item in lstSMSLog)
                     {
-                        if (item.SMSAutoLogId % 2 != 0 && !lstSMSAutoLogId.Contains(item.SMSAutoLogId.Value))
+                        if (item.SMSAutoLogId % 2 != 0 && TryAddLogId(lstSMSAutoLogId, item.SMSAutoLogId.Value))
                         {
-                            lstSMSAutoLogId.Add(item.SMSAutoLogId.Value);
                             SendPendingAutoSMSSingle(item);
-                            lstSMSAutoLogId.Remove(item.SMSAutoLogId.Value);
+                            RemoveLogId(lstSMSAutoLogId, item.SMSAutoLogId.Value);
                         }
                     }
                     count++;
