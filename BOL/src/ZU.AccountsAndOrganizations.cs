@@ -32,9 +32,7 @@ namespace BOL
 
                 var lst = GetList<ChartOfAccountList>(objPara, OrgId, false, "ZU.GetAccountId", AuthToken, 0, 5000, ZohoApp, true, ClientId).chartofaccounts;
 
-                lstChartOfAccountLocal = lstChartOfAccountLocal.Where(o => o.OrganizationId != OrgId).ToList();
-
-                lstChartOfAccountLocal.AddRange(lst);
+                ReplaceChartOfAccountLocal(OrgId, lst);
 
                 lstSearch = lst.Where(o => (IsSearchByName ? (o.account_name.ToLower() == AccountNameOrId.ToLower()) : (o.account_id.ToLower() == AccountNameOrId.ToLower())) && o.OrganizationId == OrgId).ToList();
 

@@ -412,17 +412,21 @@ namespace BOL
         private static readonly object objChartOfAccountLocalLock = new object();
         public static List<BOL.ZOHO.ChartOfAccount> GetChartOfAccountLocalList(string OrgId, eZohoApp ZohoApp = eZohoApp.ZohoBooks, int? ClientId = null)
         {
-            List<BOL.ZOHO.ChartOfAccount> lstCOA;
-            lock (objChartOfAccountLocalLock) { lstCOA = lstChartOfAccountLocal.Where(o => o.OrganizationId == OrgId).ToList(); }
+            List<BOL.ZOHO.ChartOfAccount> lstCOA = lstChartOfAccountLocal.Where(o => o.OrganizationId == OrgId).ToList();
             if (lstCOA.Count > 0) return lstCOA;
             List<BOL.ZOHO.ChartOfAccount> lstAPI = GetList<BOL.ZOHO.ChartOfAccountList>(new BOL.ZOHO.ZPara(), OrgId, false, "ZU.GetAccountId", "", 0, 5000, ZohoApp, true, ClientId).chartofaccounts;
+            ReplaceChartOfAccountLocal(OrgId, lstAPI);
+            return lstAPI;
+        }
+        // The cached list is never changed once published: a new list replaces it, so readers need no lock.
+        private static void ReplaceChartOfAccountLocal(string OrgId, List<BOL.ZOHO.ChartOfAccount> lstOrgCOA)
+        {
             lock (objChartOfAccountLocalLock)
             {
                 List<BOL.ZOHO.ChartOfAccount> lstNew = lstChartOfAccountLocal.Where(o => o.OrganizationId != OrgId).ToList();
-                lstNew.AddRange(lstAPI);
+                lstNew.AddRange(lstOrgCOA);
                 lstChartOfAccountLocal = lstNew;
             }
-            return lstAPI;
         }
 
     }
