@@ -82,17 +82,7 @@ namespace ZBtoTally.Api.Tally
                     {
                         dt.Columns[i].ColumnName = CS.Status;
                     }
-                    else if (dt.Columns[i].ColumnName == CS.branch_name)
-                    {
-                        if (dt.Columns.Contains(CS.BranchName))
-                        {
-                            dt.Columns.RemoveAt(i);
-                            i--;
-                        }
-                        else
-                            dt.Columns[i].ColumnName = CS.BranchName;
-                    }
-                    else if (dt.Columns[i].ColumnName == CS.location_name)
+                    else if (dt.Columns[i].ColumnName == CS.branch_name || dt.Columns[i].ColumnName == CS.location_name)
                     {
                         if (dt.Columns.Contains(CS.BranchName))
                         {
