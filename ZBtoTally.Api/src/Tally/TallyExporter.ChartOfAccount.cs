@@ -339,15 +339,12 @@ namespace ZBtoTally.Api.Tally
                     if (!Utility.Validation.zIsNullOrEmpty(oChart.parent_account_id) && oChart.parent_account_id != "0")
                     {
                         var oRes = ExportChartofAccount(oChart.parent_account_id, AuthToken, OrgId, false, ref ParentAccName, IsCheckTaxAcc);
-                        // After the recursion, an empty parent name means the parent call returned
-                        // early. Its failure is passed straight up. A successful parent call
-                        // always leaves its account name in ParentAccName.
-                        if (Utility.Validation.zIsNullOrEmpty(ParentAccName) || !oRes.IsSuccess || oRes.ERRORS == "1")
+                        // A failed parent call is passed straight up, so no child is created under a
+                        // parent that is missing in Tally. A successful parent call always leaves its
+                        // account name in ParentAccName.
+                        if (!oRes.IsSuccess || oRes.ERRORS == "1")
                         {
-                            if (!oRes.IsSuccess || oRes.ERRORS == "1")
-                            {
-                                return oRes;
-                            }
+                            return oRes;
                         }
                     }
                     // Once the parent's name is known, the parent and all its ancestors are also
