@@ -409,20 +409,6 @@ namespace BOL
             return destFileName;
         }
 
-        /// <summary>
-        /// Counts the page objects in the raw file text. The pattern matches "/Type /Page" followed
-        /// by any character except "s", so the "/Type /Pages" nodes of the page tree are not
-        /// counted. For example, "/Type /Page&gt;&gt;" counts, while "/Type/Pages" does not.
-        /// </summary>
-        private static int get_pageCcount(string file)
-        {
-            using (StreamReader sr = new StreamReader(System.IO.File.OpenRead(file)))
-            {
-                Regex regex = new Regex(@"/Type\s*/Page[^s]");
-                MatchCollection matches = regex.Matches(sr.ReadToEnd());
-                return matches.Count;
-            }
-        }
      
         /// <summary>
         /// These lists are static, so one instance is shared by every caller in the application
