@@ -4,7 +4,9 @@
  */
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
+using System.Reflection;
 using BOL;
 using BOL.Tally;
 using Newtonsoft.Json.Linq;
@@ -177,6 +179,36 @@ namespace ZBtoTally.Tests
             export = host.Post("/api/sync/zoho-to-tally/export", row);
             Assert.True((bool)export["success"], (string)export["response"]);
             Assert.Equal("ALTERED", (string)export["response"]);
+
+            // A foreign receipt is posted at its rate, also when the rate is below 1.
+            JArray payments = (JArray)host.Data["organizations"][0]["customerpayments"];
+            JObject foreign = (JObject)payments[0].DeepClone();
+            foreign["payment_id"] = "4600000000070";
+            foreign["payment_number"] = "PMT-0002";
+            foreign["currency_symbol"] = "$";
+            foreign["exchange_rate"] = 0.5;
+            foreign["amount"] = foreign["unused_amount"] = 100;
+            foreign["invoices"] = new JArray();
+            payments.Add(foreign);
+            try
+            {
+                export = host.Post("/api/sync/zoho-to-tally/export", new { OrgId = ProgramHost.BooksOrg, VoucherType = "CustomerPayment", Zid = "4600000000070", Date = "15-01-2026" });
+                Assert.True((bool)export["success"], (string)export["response"]);
+                string log = File.ReadAllText(RequestTallyLogPath());
+                Assert.Contains("<AMOUNT>$100 @ 0.5/$ = 50.00</AMOUNT>", log.Substring(log.LastIndexOf("<VOUCHERNUMBER>PMT-0002<")));
+            }
+            finally
+            {
+                foreign.Remove();
+            }
+        }
+
+        /// <summary>The file the program's FileWriteD.Log("RequestTally", true, true, ...) writes this hour.</summary>
+        private static string RequestTallyLogPath()
+        {
+            Type files = typeof(Utility.FileWriteD);
+            MethodInfo getFilePath = files.GetMethods(BindingFlags.NonPublic | BindingFlags.Static).Single(m => m.Name == "GetFilePath" && m.GetParameters().Length == 4);
+            return (string)getFilePath.Invoke(null, new object[] { Enum.Parse(files.Assembly.GetType("Utility.eFileType"), "Log"), "RequestTally", true, true });
         }
 
         private List<string> CheckAction(object request)

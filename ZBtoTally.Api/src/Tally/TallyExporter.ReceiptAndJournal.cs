@@ -91,9 +91,9 @@ namespace ZBtoTally.Api.Tally
             // For euro amounts the currency code replaces the symbol, so the formatted amount
             // shows "EUR" rather than the source symbol.
             if (CurrencyCode.ToUpper() == "EUR") { CurrencySymbol = CurrencyCode; }
-            // Foreign formatting applies only when the rate is above 1 and a symbol exists. A rate
-            // of 0.9 or 1 is formatted as a plain home-currency amount.
-            bool isOverseas = ExchangeRate > 1 && !Validation.zIsNullOrEmpty(CurrencySymbol);
+            // Foreign formatting applies when a rate other than 1 was read and a symbol exists. A
+            // rate of 1 (home currency) or an unread 0 is formatted as a plain home-currency amount.
+            bool isOverseas = ExchangeRate > 0 && ExchangeRate != 1 && !Validation.zIsNullOrEmpty(CurrencySymbol);
             List<ALLLEDGERENTRIES> lstAllLedgerEntries = new List<ALLLEDGERENTRIES>();
 
 
@@ -381,7 +381,7 @@ namespace ZBtoTally.Api.Tally
             string CurrencyCode = "";
             try { CurrencyCode = GetProperty(objZBVoucher, CS.currency_code); } catch { }
             if (CurrencyCode.ToUpper() == "EUR") { CurrencySymbol = CurrencyCode; }
-            bool isOverseas = ExchangeRate > 1 && !Validation.zIsNullOrEmpty(CurrencySymbol);
+            bool isOverseas = ExchangeRate > 0 && ExchangeRate != 1 && !Validation.zIsNullOrEmpty(CurrencySymbol);
             // A null or unparseable flag counts as tax-exclusive, because only an explicit true
             // changes the line amounts.
             bool? is_inclusive_tax = Validation.zToBool(GetProperty(objZBVoucher, CS.is_inclusive_tax));

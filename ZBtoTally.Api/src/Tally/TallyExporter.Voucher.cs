@@ -215,10 +215,10 @@ namespace ZBtoTally.Api.Tally
             if (currency_code.ToUpper() == "EUR")
                 currency_symbol = currency_code;
 
-            // Amounts use the foreign-currency form only when the rate is above 1 and a symbol
-            // exists. A rate of exactly 1 or below, or a blank symbol, keeps every amount a plain
-            // base amount.
-            bool is_NotBaseCurrency = exchange_rate > 1 && !Validation.zIsNullOrEmpty(currency_symbol);
+            // Amounts use the foreign-currency form when a rate other than 1 was read and a symbol
+            // exists. A rate of exactly 1 or an unread 0, or a blank symbol, keeps every amount a
+            // plain base amount.
+            bool is_NotBaseCurrency = exchange_rate > 0 && exchange_rate != 1 && !Validation.zIsNullOrEmpty(currency_symbol);
             bool is_reverse_charge_applied = false;
             // The flag is parsed from its lower-cased text, so True and true both work; any
             // failure leaves reverse charge off.
