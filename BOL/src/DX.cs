@@ -74,7 +74,7 @@ namespace BOL
             new SMSSubscriptionPaymentDetailLog()
             {
                 SMSSubscriptionId = obj.SMSSubscriptionId,
-                SMSSubscriptionPaymentDetailId = obj.SMSSubscriptionPaymentDetailId,
+                SMSSubscriptionPaymentDetailId = RetValue,
                 SMSRate = obj.SMSRate,
                 DiscountAmount = obj.DiscountAmount,
                 IsPaymentReceive = obj.IsPaymentReceive,
@@ -210,6 +210,8 @@ namespace BOL
                     para.Value = 0;
                     SQLParas.Add(para);
                 }
+                else
+                    SQLQuery = SQLQuery.Replace(" SET @IDENTITY = @@IDENTITY", "");
             }
             if (!string.IsNullOrEmpty(SQLQuery))
                 return DBHelper.ExecuteSqlNonQuery(SQLQuery, false, SQLParas);
@@ -270,8 +272,6 @@ namespace BOL
                 {
 
                     string prop = pro.Name;
-                    if (!dr.Table.Columns.Contains(prop))
-                        continue;
                     object[] attrs = pro.GetCustomAttributes(true);
                     string ParameterName = null;
                     bool flag = false;
@@ -284,7 +284,7 @@ namespace BOL
                             break;
                         }
                     }
-                    if (flag == true)
+                    if (flag == true && dr.Table.Columns.Contains(ParameterName))
                     {
                         try
                         {
@@ -449,7 +449,7 @@ namespace BOL
                             insrtQuery += attrPro.ParameterName + ", ";
                         valuesQuery += "@" + attrPro.ParameterName + Index + ",";
 
-                        GetNextElement(pro.Name, pro.Name + Index, proValue, ref SQLParas);
+                        GetNextElement(attrPro.ParameterName, attrPro.ParameterName + Index, proValue, ref SQLParas);
                     }
 
                 }
