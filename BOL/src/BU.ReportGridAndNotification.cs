@@ -248,7 +248,7 @@ public static DataTable GetFilterDt(ref GridView grdFilter, bool IsGetDt, bool I
         {
            if(GridHelperId.zIsInteger(false) ?GridHelperId.zToInt()==0:true)
             {
-                List<GridHelper> lisGridHelper = DX.SelectList<GridHelper>(new GridHelper() { ClientId = objGridHelper.ClientId, ePage = objGridHelper.ePage, ColumnName = objGridHelper.ColumnName });
+                List<GridHelper> lisGridHelper = DX.SelectList<GridHelper>(new GridHelper() { ClientId = objGridHelper.ClientId, ePage = objGridHelper.ePage, ReportTemplateId = objGridHelper.ReportTemplateId, ColumnName = objGridHelper.ColumnName });
                 if (lisGridHelper.Count > 0)
                 {
                     GridHelperId = lisGridHelper[0].GridHelperId.ToString();
@@ -434,14 +434,20 @@ public static void CrateNotification(int ClientId, Int32 ComponantId, eComponant
 
         String ClientName = String.Empty;
         String RemindNote = String.Empty;
+        String Time = String.Empty;
+        String MobileNo = String.Empty;
         if (eComponantType.Client == ComponantType)
         {
             Client objClient = DX.SelectList<Client>(new Client() { ClientId = ComponantId })[0];
             ClientName = objClient.ClientName;
             RemindNote = objClient.RemindNote;
+            Time = objClient.ReminderDate.HasValue ? objClient.ReminderDate.Value.ToString("dd-MM-yyyy hh:mm:ss tt") : String.Empty;
+            MobileNo = objClient.MobileNo;
         }
         NotificationText = NotificationText.Replace("#Client#", ClientName);
         NotificationText = NotificationText.Replace("#RemindNote#", RemindNote);
+        NotificationText = NotificationText.Replace("#Time#", Time);
+        NotificationText = NotificationText.Replace("#MobileNo#", MobileNo);
         
         return NotificationText;
     }
