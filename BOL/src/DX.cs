@@ -271,7 +271,6 @@ namespace BOL
                 foreach (PropertyInfo pro in type.GetProperties())
                 {
 
-                    string prop = pro.Name;
                     object[] attrs = pro.GetCustomAttributes(true);
                     string ParameterName = null;
                     bool flag = false;
